@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class CharacterView : MonoBehaviour {
+
+	void Start () {
+        
+	}
+	
+	void Update () {
+		
+	}
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class TestCrossCom : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    {
+
+        CalcRoadData tempVec = new CalcRoadData(GameEnum.MonsterMoveType.AttackMove, Vector2Int.zero, Vector2Int.zero, 1);
+
+        tempVec.TestCheckLineCrossVector(new Vector2Int(1, 5), new Vector2Int(3, 2));
+    }
+}

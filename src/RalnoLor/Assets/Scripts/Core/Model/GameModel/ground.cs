@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class Ground
+{
+    public int _i;
+
+    public Ground(int id)
+    {
+        _i = id;
+    }
+
+    public static Ground GenGrounByValue(int value)
+    {
+        return null;
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+[System.Serializable]
+public enum ClassType
+{
+    Person,
+    Tile,
+    Action,
+    MoveActionItem,
+    PutActionItem
+}

@@ -1,0 +1,4 @@
+public interface IGetFieldName
+{
+    string GetFieldName(string xmlName);
+}
