@@ -1,13 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-public delegate void OnVector2Handler(Vector2 vector);
-public delegate void OnFloatHandler(float data);
-public delegate void OnIntHandler(int data);
-public delegate void OnMapTileResHandler(Res res, MapTile mapTile);
-public delegate void OnMapTileCallBack(MapTile mapTile);
-public delegate void OnAIPersonCallBack(AIPerson person);
-public delegate void OnPlayerCallBack(Player player);
 
 public static class EventController
 {

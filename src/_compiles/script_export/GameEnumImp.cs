@@ -7,5 +7,6 @@ public enum ClassType
     Tile,
     Action,
     MoveActionItem,
-    PutActionItem
+    PutActionItem,
+    ActionItem
 }

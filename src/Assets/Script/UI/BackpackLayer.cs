@@ -152,7 +152,7 @@ public class BackpackLayer : BasePopView {
         if (_selectResCtrl != null) {
             Vector2 localPos = Vector2.zero;
             RectTransformUtility.ScreenPointToLocalPointInRectangle(_layer.GetComponent<RectTransform>(),vector2, null, out localPos);
-            Res selectRes = BackpackController.GetInstance().GetModel().GetResByType2Index(_selectType,_selectIndex);
+            Res selectRes = SingleController<BackpackController>.GetInstance().GetModel().GetResByType2Index(_selectType,_selectIndex);
             ResPackCtrl upResCtrl = GetTouchUpResCtrl(vector2,_selectResCtrl);
             if (_targetIndex == -1) {
                 //用户没有拖拽货物到任何一个格子处,逻辑类：是否放生了任何格子改变，？背包类：直接放在原来的地方
@@ -167,13 +167,13 @@ public class BackpackLayer : BasePopView {
             else if (upResCtrl != null) {
                 //用户在格子内放生交换
                 _targetResCtrl = upResCtrl;
-                Res targetRes = BackpackController.GetInstance().GetModel().GetResByType2Index(_targetType,_targetIndex);
+                Res targetRes = SingleController<BackpackController>.GetInstance().GetModel().GetResByType2Index(_targetType,_targetIndex);
                 if (CanResPutTargetPos(targetRes,_selectType,_selectIndex) && CanResPutTargetPos(selectRes,_targetType,_targetIndex)) {
                 SetResCtrl2IndexByType(_targetResCtrl,_selectIndex,_selectType);
                 SetResCtrl2IndexByType(_selectResCtrl,_targetIndex,_targetType);
 
-                BackpackController.GetInstance().GetModel().SetResByType2Index(targetRes,_selectType,_selectIndex);
-                BackpackController.GetInstance().GetModel().SetResByType2Index(selectRes,_targetType,_targetIndex);
+                SingleController<BackpackController>.GetInstance().GetModel().SetResByType2Index(targetRes,_selectType,_selectIndex);
+                SingleController<BackpackController>.GetInstance().GetModel().SetResByType2Index(selectRes,_targetType,_targetIndex);
                 } else {
                 SetResCtrl2IndexByType(_selectResCtrl,_selectIndex,_selectType);
                 }
@@ -184,8 +184,8 @@ public class BackpackLayer : BasePopView {
                 if (CanResPutTargetPos(selectRes,_targetType,_targetIndex)) {
                 SetResCtrl2IndexByType(null,_selectIndex,_selectType);
                 SetResCtrl2IndexByType(_selectResCtrl,_targetIndex,_targetType);
-                BackpackController.GetInstance().GetModel().SetResByType2Index(null,_selectType,_selectIndex);
-                BackpackController.GetInstance().GetModel().SetResByType2Index(selectRes,_targetType,_targetIndex);
+                SingleController<BackpackController>.GetInstance().GetModel().SetResByType2Index(null,_selectType,_selectIndex);
+                SingleController<BackpackController>.GetInstance().GetModel().SetResByType2Index(selectRes,_targetType,_targetIndex);
                 } else {
                     SetResCtrl2IndexByType(_selectResCtrl,_selectIndex,_selectType);
                 }
@@ -227,7 +227,7 @@ public class BackpackLayer : BasePopView {
         if (packType == GameEnum.BackpackType.Equip) {
             if (res.GetResType() == GameEnum.ResType.Equipment) {
                 Equipment equipment = res as Equipment;
-                if (index == 0 &&  equipment.Cfg.EquipmentType == GameEnum.EquipmentType.Armour) {
+                if (index == 0 &&  equipment.Cfg.EquipmentType == GameEnum.EquipmentType.Helmet) {
                     return true;
                 }
                 if (index == 1 &&  equipment.Cfg.EquipmentType == GameEnum.EquipmentType.Suit) {
@@ -259,9 +259,9 @@ public class BackpackLayer : BasePopView {
 
     private void DropRes(Res selectRes) {
         Vector2Int tilePos = PlayerController.GetInstance().Player.TilePos;
-        MapTile mapTile = MapController.GetInstance().GetModel().GetMapTileByLocation(tilePos.x,tilePos.y);
-        MapController.GetInstance().AddRes(selectRes,mapTile);
-        BackpackController.GetInstance().GetModel().SetResByType2Index(null,_selectType,_selectIndex);
+        MapTile mapTile = SingleController<MapController>.GetInstance().GetModel().GetMapTileByLocation(tilePos.x,tilePos.y);
+        SingleController<MapController>.GetInstance().AddRes(selectRes,mapTile);
+        SingleController<BackpackController>.GetInstance().GetModel().SetResByType2Index(null,_selectType,_selectIndex);
         SetResCtrl2IndexByType(null,_selectIndex,_selectType);
         _selectResCtrl.DestroySelf();
         _selectResCtrl = null;

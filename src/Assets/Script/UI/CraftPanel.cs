@@ -24,7 +24,7 @@ public class CraftPanel: BaseView {
     }
     
     private void InitRes() {
-       Dictionary<int,Res>  craftRes = BackpackController.GetInstance().GetModel().GetCraftRes();
+       Dictionary<int,Res>  craftRes = SingleController<BackpackController>.GetInstance().GetModel().GetCraftRes();
         for (int i = 0;i < 5;i++) {
             if (craftRes.ContainsKey(i)) {
                 //有物品
@@ -108,7 +108,7 @@ public class CraftPanel: BaseView {
             }
         }
         string keyString = RecipeCfg.GenStringKey(key,GameEnum.RecipeType.Normal);
-        BackpackController.GetInstance().Convert(key);
+        SingleController<BackpackController>.GetInstance().Convert(key);
     }
 
     public void RefreshAll() {

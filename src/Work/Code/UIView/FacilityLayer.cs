@@ -238,7 +238,7 @@ public class FacilityLayer : BasePopView
             {
                 Equipment equipment = res as Equipment;
                 //帽子栏
-                if (index == 0 && equipment.Cfg.EquipmentType == GameEnum.EquipmentType.Headwear)
+                if (index == 0 && equipment.Cfg.EquipmentType == GameEnum.EquipmentType.Helmet)
                 {
                     return true;
                 }

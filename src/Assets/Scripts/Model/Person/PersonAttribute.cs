@@ -137,7 +137,7 @@ public class PersonAttribute
         _physicalArmour = 0;
         if (person.Hat != null)
         {
-            if (person.Hat.Cfg._armourType == GameEnum.DamageType.Magical)
+            if (person.Hat.Cfg._armourType == GameEnum.ArmourType.Magical)
             {
                 _magicArmour += person.Hat.Cfg._armourValue;
             }
@@ -149,7 +149,7 @@ public class PersonAttribute
 
         if (person.Armor != null)
         {
-            if (person.Armor.Cfg._armourType == GameEnum.DamageType.Magical)
+            if (person.Armor.Cfg._armourType == GameEnum.ArmourType.Magical)
             {
                 _magicArmour += person.Armor.Cfg._armourValue;
             }
@@ -161,7 +161,7 @@ public class PersonAttribute
 
         if (person.Legging != null)
         {
-            if (person.Legging.Cfg._armourType == GameEnum.DamageType.Magical)
+            if (person.Legging.Cfg._armourType == GameEnum.ArmourType.Magical)
             {
                 _magicArmour += person.Legging.Cfg._armourValue;
             }
@@ -173,7 +173,7 @@ public class PersonAttribute
 
         if (person.Boot != null)
         {
-            if (person.Boot.Cfg._armourType == GameEnum.DamageType.Magical)
+            if (person.Boot.Cfg._armourType == GameEnum.ArmourType.Magical)
             {
                 _magicArmour += person.Boot.Cfg._armourValue;
             }
