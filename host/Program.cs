@@ -44,7 +44,7 @@ public class Host
     {
         MakeCanvas("UIRoot_A");
         GameObject top = MakeCanvas("UIRoot_B");
-        var camera = new GameObject("Main Camera") { tag = "MainCamera" };
+        var camera = new GameObject("MainCamera") { tag = "MainCamera" };
         camera.transform.position = new Vector3(0, 0, -10);
         camera.AddComponent<Camera>();
         camera.AddComponent<CameraBehaviour>();
@@ -117,12 +117,14 @@ public class Host
         return found ?? throw new ArgumentException("no active object " + name);
     }
 
+    /// <summary>A control on NAME; a placeholder has the controls its prefab would have had.</summary>
     private T Need<T>(string name) where T : Component
     {
-        return Find(name).GetComponent<T>() ?? throw new ArgumentException(name + " has no " + typeof(T).Name);
+        GameObject go = Find(name);
+        return (go.placeholder ? go.GetComponent<T>() : go.components.OfType<T>().FirstOrDefault()) ?? throw new ArgumentException(name + " has no " + typeof(T).Name);
     }
 
-    private static bool OnCanvas(GameObject go) { return go.transform.Root().GetComponent<Canvas>() != null; }
+    private static bool OnCanvas(GameObject go) { return go.transform.Root().gameObject.components.OfType<Canvas>().Any(); }
 
     /// <summary>Where an object is on the screen, in pixels.</summary>
     public static Vector2 ScreenCentre(GameObject go)
@@ -192,7 +194,7 @@ public class Host
                 case Tilemap m: sb.Append(" tiles=").Append(m.tileCount); break;
             }
         }
-        if (!OnCanvas(go) && go.transform.parent != null || go.components.OfType<Rigidbody2D>().Any())
+        if (!OnCanvas(go))
             sb.Append(" pos=").Append(go.transform.position);
         if (go.layer != 0) sb.Append(" layer=").Append(LayerMask.LayerToName(go.layer));
         return sb.ToString();

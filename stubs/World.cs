@@ -184,23 +184,28 @@ namespace UnityEngine
         }
     }
 
-    /// <summary>Plain view data standing for a prefab's laid-out children: Resources/PATH.txt, a line each:
-    /// "CHILD/PATH x y width height" (anchored position and size in the parent, centre anchored).</summary>
+    /// <summary>Plain view data standing for a prefab's content: Assets/Resources/PATH.txt, a line each:
+    /// "CHILD/PATH rect X Y WIDTH HEIGHT" (anchored position and size, centre anchored) or "CHILD/PATH grid CELLX CELLY".</summary>
     internal static class ViewData
     {
         internal static GameObject Load(string path)
         {
-            string file = Path.Combine(AppContext.BaseDirectory, "Resources", path + ".txt");
+            string file = Path.Combine(AppContext.BaseDirectory, "Assets", "Resources", path + ".txt");
             if (!File.Exists(file)) return null;
             var root = new GameObject(true, true, true) { name = path.Substring(path.LastIndexOf('/') + 1) };
             foreach (string line in File.ReadAllLines(file))
             {
                 string[] f = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-                if (f.Length < 5 || f[0].StartsWith("#")) continue;
-                var rect = (RectTransform)root.transform.Find(f[0]);
-                float[] n = f.Skip(1).Take(4).Select(s => float.Parse(s, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
-                rect.anchoredPosition = new Vector2(n[0], n[1]);
-                rect.sizeDelta = new Vector2(n[2], n[3]);
+                if (f.Length < 4 || f[0].StartsWith("#")) continue;
+                Transform t = f[0] == "." ? root.transform : root.transform.Find(f[0]);
+                float[] n = f.Skip(2).Select(x => float.Parse(x, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                if (f[1] == "grid") t.GetComponent<Grid>().cellSize = new Vector3(n[0], n[1], 0);
+                else
+                {
+                    var rect = (RectTransform)t;
+                    rect.anchoredPosition = new Vector2(n[0], n[1]);
+                    rect.sizeDelta = new Vector2(n[2], n[3]);
+                }
             }
             return root;
         }
