@@ -43,5 +43,6 @@ public class ArchiveInputPanel : BasePopView
 
     public void OnCancelClick()
     {
+        Close();
     }
 }

@@ -46,9 +46,9 @@ public class SettingLayer : BasePopView
         _languageDropDown = languageNode.transform.Find("Dropdown").GetComponent<Dropdown>();
         
         List<Dropdown.OptionData> options = new List<Dropdown.OptionData>();
-        Dropdown.OptionData item1 = new Dropdown.OptionData(LocalizationTool.LanguageEn);
+        Dropdown.OptionData item1 = new Dropdown.OptionData(LocalizationTool.LanguageCn);
         options.Add(item1);
-        Dropdown.OptionData item2 = new Dropdown.OptionData(LocalizationTool.LanguageCn);
+        Dropdown.OptionData item2 = new Dropdown.OptionData(LocalizationTool.LanguageEn);
         options.Add(item2);
 
         _languageDropDown.options = options;

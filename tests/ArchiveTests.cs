@@ -1,0 +1,104 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class ArchiveTests
+{
+    private static readonly string[] SaveFirstWithOneBreadEaten =
+        NewGameTests.NewGame.Concat(new[] { "click QuickBtn6", "click MenuButton", "click Button_1" }).ToArray();
+
+    [Fact]
+    public void SaveSaveAsAndQuitToTheMenu()
+    {
+        string data = Play.NewDataDir();
+        string shown = Play.Run(data, SaveFirstWithOneBreadEaten.Concat(new[] {
+            "click Button_2", "type InputField second", "click ConfirmBtn",
+            "click Button_2", "click CancelBtn", "show GameQuitPanel", "click Button_3", "frames 5", "show" }).ToArray());
+        string[] lines = File.ReadAllLines(Path.Combine(data, "Archives", "first.save"));
+        Assert.Equal(9, lines.Length);
+        Assert.StartsWith("{\"_t\":2,", lines.Last());
+        Assert.Contains("{\"_t\":3,\"_pt\":1,\"_pi\":6,\"_i\":5001,\"_h\":1,\"_c\":9}", lines);
+        Assert.True(File.Exists(Path.Combine(data, "Archives", "second.save")));
+        Assert.DoesNotContain("ArchiveInputPanel", shown);
+        Assert.Contains("BeginMenuLayer(Clone)", shown);
+        Assert.DoesNotContain("GameMainLayer", shown);
+    }
+
+    [Fact]
+    public void LoadBringsTheSavedGameBack()
+    {
+        string data = Play.NewDataDir();
+        string shown = Play.Run(data, SaveFirstWithOneBreadEaten.Concat(new[] { "show MapTileGrid", "click Button_3", "frames 5",
+            "click Button_1", "click ArchiveLoad", "frames 40", "show" }).ToArray());
+        string before = shown.Substring(0, shown.IndexOf("UIRoot_A"));
+        string after = shown.Substring(shown.IndexOf("UIRoot_A"));
+        Assert.Matches("QuickBtn6\\s+PackItem\\(Clone\\)\\s+ResIamge sprite=Food_5001\\s+ResCountLabel text=\"9\"", after);
+        Assert.Contains("ProgressText text=\"50/50\"", after);
+        Assert.Contains("ProgressText text=\"0/4\"", after);
+        Assert.Contains("PlayerCharacterPre(Clone) pos=(0.32, 0.32, 0.00)", after);
+        foreach (string tilemap in before.Split('\n').Where(l => l.Contains("tiles=")))
+            Assert.Contains(tilemap.Trim(), after);
+    }
+
+    [Fact]
+    public void DeleteRemovesTheFileAndRefreshesTheList()
+    {
+        string data = Play.NewDataDir();
+        Directory.CreateDirectory(Path.Combine(data, "Archives"));
+        File.WriteAllText(Path.Combine(data, "Archives", "a.save"), "");
+        File.WriteAllText(Path.Combine(data, "Archives", "b.save"), "");
+        string shown = Play.Run(data, "click Button_1", "click ArchiveDelete", "show ArchiveInfoPanel");
+        Assert.Single(Directory.GetFiles(Path.Combine(data, "Archives"), "*.save"));
+        Assert.Single(shown.Split('\n'), l => l.Contains("ArchiveLabel"));
+    }
+
+    [Fact]
+    public void TheLanguageChoiceIsShownAndKept()
+    {
+        string data = Play.NewDataDir();
+        string english = Play.Run(data, "click Button_2", "choose Dropdown 1", "click QuitBtn", "show BeginMenuLayer(Clone)");
+        Assert.Contains("text=\"StartGame\"", english);
+        Assert.Contains("text=\"LoadGame\"", english);
+        Assert.Contains("text=\"Setting\"", english);
+        string again = Play.Run(data, "show BeginMenuLayer(Clone)", "click Button_2", "choose Dropdown 0", "click QuitBtn", "show BeginMenuLayer(Clone)");
+        Assert.Contains("text=\"StartGame\"", again.Substring(0, again.IndexOf("Button_3")));
+        Assert.Contains("text=\"开始游戏\"", again.Substring(again.IndexOf("Button_3")));
+    }
+
+    [Fact]
+    public void ASaveFromAnotherVersionAsksBeforeLoading()
+    {
+        string data = Play.NewDataDir();
+        Directory.CreateDirectory(Path.Combine(data, "Archives"));
+        File.WriteAllLines(Path.Combine(data, "Archives", "old.save"), new[] {
+            "{\"_t\":0,\"_vc\":1,\"_vr\":0,\"_vx\":9}", "{\"_t\":1,\"_s\":5}",
+            "{\"_t\":2,\"_gt\":0,\"_person\":{\"_p\":{\"x\":2,\"y\":1},\"_h\":40,\"_abt\":{\"_l\":0,\"_s\":5,\"_a\":5,\"_i\":5}},\"_leftHandIndex\":-1,\"_rightHandIndex\":-1,\"_level\":1,\"_exp\":3}" });
+        string shown = Play.Run(data, "click Button_1", "click ArchiveLoad", "frames 40", "show TipLayer", "click ConfirmBtn", "frames 10", "show GameMainLayer");
+        Assert.Contains("TipLabel", shown);
+        Assert.Contains("PositionTipText text=\"(2, 1)\"", shown);
+        Assert.Contains("ProgressText text=\"40/50\"", shown);
+        Assert.Contains("ProgressText text=\"3/4\"", shown);
+    }
+
+    [Fact]
+    public void ArchiveItemsRoundTripThroughJson()
+    {
+        var facility = new ArchiveFacility(new Vector2Int(3, -4)) { _i = 9001, _h = 100, _ct = new List<ArchiveFacilityRes> { new ArchiveFacilityRes(2) { _i = 4001, _c = 7, _h = 1 } } };
+        string json = JsonUtility.ToJson(facility);
+        Assert.Equal("{\"_t\":4,\"_p\":{\"x\":3,\"y\":-4},\"_i\":9001,\"_h\":100,\"_ct\":[{\"_t\":5,\"_cti\":2,\"_i\":4001,\"_c\":7,\"_h\":1}]}", json);
+        ArchiveFacility back = JsonUtility.FromJson<ArchiveFacility>(json);
+        Assert.Equal(new Vector2Int(3, -4), back.Pos);
+        Assert.Equal(7, back._ct[0]._c);
+        Assert.Equal(GameEnum.GameArchiveType.Facility, JsonUtility.FromJson<ArchiveItem>(json).ArchiveType);
+
+        foreach (string line in new[] { "{\"_t\":0,\"_vc\":1,\"_vr\":1,\"_vx\":1}", "{\"_t\":1,\"_s\":-77}" })
+            Assert.Equal(line, JsonUtility.ToJson(JsonUtility.FromJson<ArchiveItem>(line).ArchiveType == GameEnum.GameArchiveType.SeedInfo
+                ? (object)JsonUtility.FromJson<SeedInfo>(line) : JsonUtility.FromJson<VersionInfo>(line)));
+        string player = "{\"_t\":2,\"_gt\":12,\"_person\":{\"_p\":{\"x\":2,\"y\":-1},\"_h\":40,\"_abt\":{\"_l\":2,\"_s\":6,\"_a\":5,\"_i\":5}},\"_leftHandIndex\":1,\"_rightHandIndex\":-1,\"_level\":2,\"_exp\":3}";
+        Assert.Equal(player, JsonUtility.ToJson(JsonUtility.FromJson<Player>(player)));
+        string pack = "{\"_t\":3,\"_pt\":1,\"_pi\":6,\"_i\":5001,\"_h\":1,\"_c\":9}";
+        Assert.Equal(pack, JsonUtility.ToJson(JsonUtility.FromJson<ArchivePackRes>(pack)));
+    }
+}
