@@ -29,6 +29,7 @@ public class Host
         host.Start();
         string line;
         while ((line = Console.ReadLine()) != null && host.Run(line)) { }
+        Environment.Exit(0); // the game's path-finding threads end with the program, as when Unity quits
     }
 
     /// <summary>The first scene, AppMain on its own object, and a first frame.</summary>
@@ -194,7 +195,8 @@ public class Host
                 case Tilemap m: sb.Append(" tiles=").Append(m.tileCount); break;
             }
         }
-        if (!OnCanvas(go))
+        Transform parent = go.transform.parent;
+        if (!OnCanvas(go) && (parent == null || parent.position != go.transform.position))
             sb.Append(" pos=").Append(go.transform.position);
         if (go.layer != 0) sb.Append(" layer=").Append(LayerMask.LayerToName(go.layer));
         return sb.ToString();

@@ -525,7 +525,6 @@ public class GameMainLayer : BasePopView
             {
                 DebugPrintController.GetInstance().ShowPrint("当前 Tile 剩余 不为null", LogType.Warning);
                 tileRes.SetCount(leftCount);
-                mapTile.SetRes(tileRes);
             }
 
             EventController.TriggerEvent(EventName.RefreshMapResEvnet, mapTile);

@@ -1,0 +1,109 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using Xunit;
+
+public class PlayTests
+{
+    private static float PlayerX(string shown, int nth)
+    {
+        return float.Parse(Regex.Matches(shown, "PlayerCharacterPre\\(Clone\\) pos=\\((-?[\\d.]+),").Cast<Match>().ElementAt(nth).Groups[1].Value,
+            System.Globalization.CultureInfo.InvariantCulture);
+    }
+
+    [Fact]
+    public void DraggingMovesThePlayerAndTheMapWindowFollows()
+    {
+        string shown = Play.Run(Play.NewDataDir(), NewGameTests.NewGame.Concat(new[] {
+            "show MapGridRoot(Clone)", "press MoveDragPanel 800 360", "frames 300", "release MoveDragPanel 800 360", "frames 5",
+            "show PositionTipText", "show MapGridRoot(Clone)", "press MoveDragPanel 400 360", "frames 100", "release MoveDragPanel 400 360",
+            "show PositionTipText", "show MapGridRoot(Clone)" }).ToArray());
+        MatchCollection tips = Regex.Matches(shown, "PositionTipText text=\"\\((-?\\d+), 0\\)\"");
+        int right = int.Parse(tips[0].Groups[1].Value), back = int.Parse(tips[1].Groups[1].Value);
+        Assert.True(right >= 12);
+        Assert.True(back < right && back > 0);
+        Assert.True(PlayerX(shown, 1) > PlayerX(shown, 0) + 7 && PlayerX(shown, 2) < PlayerX(shown, 1));
+        string[] grounds = Regex.Matches(shown, "GroundTileMap tiles=(\\d+)").Select(m => m.Groups[1].Value).ToArray();
+        Assert.Equal("900", grounds[0]);
+        Assert.NotEqual("900", grounds[1]);
+        string[] walls = Regex.Matches(shown, "WallTileMap tiles=(\\d+)").Select(m => m.Groups[1].Value).ToArray();
+        Assert.NotEqual(walls[0], walls[1]);
+    }
+
+    [Fact]
+    public void TheVideoRewardLiesOnTheTileOnceAndTakeMovesItIntoTheBackpack()
+    {
+        string shown = Play.Run(Play.NewDataDir(), NewGameTests.NewGame.Concat(new[] {
+            "click VideoButton", "frames 30", "show ResourceContainer", "click TakeButton", "show ResourceContainer", "click BagButton", "show BackPackPanel(Clone)" }).ToArray());
+        Assert.Matches("ResourceContainer\\s+ResItem\\(Clone\\) pos=\\(0.32, 0.32, 0.00\\)\\s+ResSprite sprite=RawMaterial_4510\\s+Canvas\\s+Text text=\"30\"\\s+ResourceContainer\\n", shown);
+        Assert.Matches("Res_0\\s+PackItem\\(Clone\\)\\s+ResIamge sprite=RawMaterial_4510\\s+ResCountLabel text=\"35\"", shown);
+    }
+
+    [Fact]
+    public void WhatDoesNotFitStaysOnTheTile()
+    {
+        string data = Play.NewDataDir();
+        var items = new List<string> { Play.Item(0, 0, 4510, 90) };
+        items.AddRange(Enumerable.Range(1, 26).Select(i => Play.Item(0, i, 4001, 99)));
+        Play.WriteSave(data, "full", 50, 0, items.ToArray());
+        string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "click VideoButton", "frames 30", "click TakeButton", "show ResourceContainer" }).ToArray());
+        Assert.Matches("ResSprite sprite=RawMaterial_4510\\s+Canvas\\s+Text text=\"21\"", shown);
+    }
+
+    [Fact]
+    public void QuickBarEatsFoodAndTakesWeaponsInAndOutOfHand()
+    {
+        string data = Play.NewDataDir();
+        Play.WriteSave(data, "hurt", 20, 0, new[] { Play.Item(1, 6, 5001, 10), Play.Item(1, 2, 1002, 1, 100) });
+        string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "show HpProgress", "click QuickBtn6", "show HpProgress", "show QuickBtn6",
+            "click QuickBtn2", "show Hand", "click QuickBtn2", "show Hand" }).ToArray());
+        Assert.Contains("ProgressText text=\"20/50\"", shown);
+        Assert.Contains("ProgressText text=\"40/50\"", shown);
+        Assert.Contains("ResCountLabel text=\"9\"", shown);
+        Assert.Matches("Hand\\s+HandLeft sprite=Weapon_1002\\s+Hand\\n", shown);
+    }
+
+    [Fact]
+    public void AttributePointsAreSpentOnlyWhileThereAreAny()
+    {
+        string data = Play.NewDataDir();
+        Play.WriteSave(data, "gift", 50, 1, new string[0]);
+        string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "click AttributeButton", "click Attribute1/AttributeBtn", "click Attribute2/AttributeBtn", "show AttributePanel(Clone)" }).ToArray());
+        Assert.Equal(10, Regex.Matches(shown, "AttributeValue").Count);
+        Assert.Matches("Attribute0\\s+AttributeText text=\"\\S+\"\\s+AttributeValue text=\"0\"", shown);
+        Assert.Matches("Attribute1\\s+AttributeText text=\"\\S+\"\\s+AttributeValue text=\"6\"", shown);
+        Assert.Matches("Attribute2\\s+AttributeText text=\"\\S+\"\\s+AttributeValue text=\"5\"", shown);
+    }
+
+    [Fact]
+    public void ThePanelWindowFollowsThePlayer()
+    {
+        Play.InProcess();
+        var model = new MapModel();
+        SingleController<MapController>.GetInstance().InitMapSeed(3);
+        Assert.True(model.CheckNewPanel(Vector2Int.zero, out List<PanelTile> added));
+        Assert.Equal(25, added.Count);
+        Assert.False(model.CheckOldPanel(new Vector2Int(6, 0), out _));
+        Assert.True(model.CheckNewPanel(new Vector2Int(6, 0), out added));
+        Assert.Equal(new[] { 3 }, added.Select(p => p.PanelPos.x).Distinct());
+        Assert.True(model.CheckOldPanel(new Vector2Int(24, 0), out List<PanelTile> removed));
+        Assert.Equal(new[] { -2, -1, 0 }, removed.Select(p => p.PanelPos.x).Distinct().OrderBy(x => x));
+        Assert.Equal(15, removed.Count);
+    }
+
+    [Fact]
+    public void AddResStacksThenFillsEmptySlotsAndReturnsTheRest()
+    {
+        Play.InProcess();
+        var pack = new BackpackModel();
+        Assert.Equal(0, pack.AddRes(new RawMaterial(4510, 50)));
+        Assert.Equal(0, pack.AddRes(new RawMaterial(4510, 60)));
+        Assert.Equal(99, pack.GetPackRes()[0].Count);
+        Assert.Equal(11, pack.GetPackRes()[1].Count);
+        Assert.Equal(0, pack.AddRes(new Weapon(1002, 100)));
+        Assert.Equal(1002, pack.GetPackRes()[2].Id);
+        Assert.Equal(27, pack.AddRes(new RawMaterial(4001, 24 * 99 + 27)));
+        Assert.Equal(27, pack.GetPackRes().Count);
+    }
+}
