@@ -193,6 +193,7 @@ public class Host
                 case Image i when i.sprite != null: sb.Append(" sprite=").Append(i.sprite.name); break;
                 case SpriteRenderer r when r.sprite != null: sb.Append(" sprite=").Append(r.sprite.name); break;
                 case Tilemap m: sb.Append(" tiles=").Append(m.tileCount); break;
+                case BasePersonBehaviour p when p.Person != null: sb.Append(" hp=").Append(p.Person.HP); break;
             }
         }
         Transform parent = go.transform.parent;

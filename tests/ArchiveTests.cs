@@ -37,7 +37,7 @@ public class ArchiveTests
         Assert.Matches("QuickBtn6\\s+PackItem\\(Clone\\)\\s+ResIamge sprite=Food_5001\\s+ResCountLabel text=\"9\"", after);
         Assert.Contains("ProgressText text=\"50/50\"", after);
         Assert.Contains("ProgressText text=\"0/4\"", after);
-        Assert.Contains("PlayerCharacterPre(Clone) pos=(0.32, 0.32, 0.00)", after);
+        Assert.Contains("PlayerCharacterPre(Clone) hp=50 pos=(0.32, 0.32, 0.00)", after);
         foreach (string tilemap in before.Split('\n').Where(l => l.Contains("tiles=")))
             Assert.Contains(tilemap.Trim(), after);
     }

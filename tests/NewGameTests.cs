@@ -28,7 +28,7 @@ public class NewGameTests
         Assert.True(Count(shown, "RockTileMap") > 0);
         Assert.True(Count(shown, "WallTileMap") > 0);
         Assert.True(Count(shown, "FloorTileMap") > 0);
-        Assert.Contains("PlayerCharacterPre(Clone) pos=(0.32, 0.32, 0.00)", shown);
+        Assert.Contains("PlayerCharacterPre(Clone) hp=50 pos=(0.32, 0.32, 0.00)", shown);
         Assert.Contains("MainCamera pos=(0.32, 0.32, -10.00)", shown);
     }
 
@@ -43,6 +43,7 @@ public class NewGameTests
     [Fact]
     public void TileValuesComeFromTheSeedOutsideThePresetBlock()
     {
+        Play.InProcess();
         MapController map = SingleController<MapController>.GetInstance();
         int[] Tiles(int seed)
         {

@@ -15,12 +15,12 @@ public static class Play
     }
 
     /// <summary>Writes Archives/NAME.save: this version, a seed, the given items, then the player.</summary>
-    public static void WriteSave(string data, string name, int hp, int leftPoint, string[] items, string player = null)
+    public static void WriteSave(string data, string name, int hp, int leftPoint, string[] items, string player = null, int x = 0, int y = 0)
     {
         Directory.CreateDirectory(Path.Combine(data, "Archives"));
         var lines = new System.Collections.Generic.List<string> { "{\"_t\":0,\"_vc\":1,\"_vr\":1,\"_vx\":1}", "{\"_t\":1,\"_s\":42}" };
         lines.AddRange(items);
-        lines.Add(player ?? "{\"_t\":2,\"_gt\":0,\"_person\":{\"_p\":{\"x\":0,\"y\":0},\"_h\":" + hp + ",\"_abt\":{\"_l\":" + leftPoint +
+        lines.Add(player ?? "{\"_t\":2,\"_gt\":0,\"_person\":{\"_p\":{\"x\":" + x + ",\"y\":" + y + "},\"_h\":" + hp + ",\"_abt\":{\"_l\":" + leftPoint +
             ",\"_s\":5,\"_a\":5,\"_i\":5}},\"_leftHandIndex\":-1,\"_rightHandIndex\":-1,\"_level\":1,\"_exp\":0}");
         File.WriteAllLines(Path.Combine(data, "Archives", name + ".save"), lines);
     }
@@ -33,18 +33,56 @@ public static class Play
 
     public static readonly string[] LoadFirstSave = { "click Button_1", "click ArchiveLoad", "frames 40" };
 
-    private static bool _booted;
+    private static Host _session;
+    private static readonly StringWriter _printed = new StringWriter();
 
-    /// <summary>The program started inside the test process, with the configuration loaded, for the rules' tests.</summary>
+    /// <summary>The program started inside the test process, with the configuration loaded: for the rules' tests,
+    /// and for play whose timing depends on the monsters' path-finding threads.</summary>
     public static void InProcess()
     {
-        if (_booted) return;
-        _booted = true;
+        if (_session != null) return;
         UnityEngine.Application.persistentDataPath = NewDataDir();
-        new Host(TextWriter.Null).Start();
+        ConstString.ArchivesPath = UnityEngine.Application.persistentDataPath + "/Archives"; // in case a test touched it first
+        _session = new Host(_printed);
+        _session.Start();
         CfgController.Init();
-        for (int i = 0; i < 100 && !CfgController.GetInstance().IsInitComplete(); i++) UnityEngine.Engine.Step();
+        Until(() => CfgController.GetInstance().IsInitComplete(), 100);
     }
+
+    /// <summary>Commands to the program in the test process; what they printed.</summary>
+    public static string Do(params string[] commands)
+    {
+        InProcess();
+        _printed.GetStringBuilder().Clear();
+        foreach (string c in commands) _session.Run(c);
+        Assert.DoesNotContain("error:", _printed.ToString());
+        return _printed.ToString();
+    }
+
+    public static UnityEngine.GameObject Find(string name) { return _session.Find(name); }
+
+    /// <summary>Runs frames until the condition holds; false if it never did.</summary>
+    public static bool Until(System.Func<bool> condition, int maxFrames)
+    {
+        for (int i = 0; i < maxFrames; i++)
+        {
+            if (condition()) return true;
+            UnityEngine.Engine.Step();
+        }
+        return condition();
+    }
+
+    /// <summary>From the main menu, loads a game of seed 42 saved with these items, in the program in the test process.</summary>
+    public static void LoadInProcess(string[] items, int hp = 50, int x = 0, int y = 0)
+    {
+        InProcess();
+        string data = Path.GetDirectoryName(ConstString.ArchivesPath);
+        if (Directory.Exists(ConstString.ArchivesPath)) foreach (string f in Directory.GetFiles(ConstString.ArchivesPath, "*.save")) File.Delete(f);
+        WriteSave(data, "game", hp, 0, items, null, x, y);
+        Do(LoadFirstSave);
+    }
+
+    public static void QuitInProcess() { Do("click MenuButton", "click Button_3", "frames 5"); }
 
     public static string Run(string data, params string[] commands)
     {

@@ -8,7 +8,7 @@ public class PlayTests
 {
     private static float PlayerX(string shown, int nth)
     {
-        return float.Parse(Regex.Matches(shown, "PlayerCharacterPre\\(Clone\\) pos=\\((-?[\\d.]+),").Cast<Match>().ElementAt(nth).Groups[1].Value,
+        return float.Parse(Regex.Matches(shown, "PlayerCharacterPre\\(Clone\\) hp=\\d+ pos=\\((-?[\\d.]+),").Cast<Match>().ElementAt(nth).Groups[1].Value,
             System.Globalization.CultureInfo.InvariantCulture);
     }
 

@@ -240,6 +240,7 @@ public class PlayerBehaviour : BasePersonBehaviour
     private void CancelHold(Res res, Vector2 vector)
     {
         _player.EndHold();
+        EndShield();
     }
 
     private void DragRes(Res res, Vector2 vector)
@@ -390,6 +391,7 @@ public class PlayerBehaviour : BasePersonBehaviour
     {
         shield.ReleaseShield();
         _player.ReleaseShield();
+        EndShield();
         _player.Person.EndAction();
         ResetRightHandPos();
         _player.Person.SetBehaviourType(GameEnum.BehaviourType.Empty);
