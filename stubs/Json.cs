@@ -96,7 +96,10 @@ namespace UnityEngine
             object obj = Create(t);
             if (e.ValueKind == JsonValueKind.Object)
                 foreach (FieldInfo f in Fields(t))
+                {
                     if (e.TryGetProperty(f.Name, out JsonElement p)) f.SetValue(obj, ReadValue(p, f.FieldType));
+                    else if (Element(f.FieldType) != null && f.GetValue(obj) == null) f.SetValue(obj, ReadValue(default, f.FieldType)); // a serialized list is never null
+                }
             (obj as ISerializationCallbackReceiver)?.OnAfterDeserialize();
             return obj;
         }

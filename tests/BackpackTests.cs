@@ -1,0 +1,152 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Text.RegularExpressions;
+using Xunit;
+
+public class BackpackTests
+{
+    private const string Pack = "BackPackPanel(Clone)/", Equip = "EquipPanel(Clone)/", Craft = "CraftPanel(Clone)/";
+
+    private static string[] Move(string from, string to)
+    {
+        return new[] { "press " + from, "drag " + to, "release " + to };
+    }
+
+    /// <summary>The item sprites in the slots shown, by slot: "Res_3" -> "RawMaterial_4001".</summary>
+    private static Dictionary<string, string> Slots(string shown)
+    {
+        return Regex.Matches(shown, "(Res_\\d+)\\n\\s+PackItem\\(Clone\\)\\n\\s+ResIamge sprite=(\\S+)").ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
+    }
+
+    [Fact]
+    public void ItemsMoveSwapAndDropOutsideTheLayer()
+    {
+        string data = global::Play.NewDataDir();
+        global::Play.WriteSave(data, "bag", 50, 0, new[] { global::Play.Item(0, 0, 4001, 5), global::Play.Item(0, 4, 4510, 2) });
+        string shown = global::Play.Run(data, global::Play.LoadFirstSave.Concat(new[] { "click BagButton" })
+            .Concat(Move(Pack + "Res_4", Pack + "Res_10")).Concat(new[] { "show BackPackPanel(Clone)" })
+            .Concat(Move(Pack + "Res_10", Pack + "Res_0")).Concat(new[] { "show BackPackPanel(Clone)" })
+            .Concat(new[] { "press " + Pack + "Res_10", "release BackPackPanel(Clone) 40 40", "show BackPackPanel(Clone)", "show ResourceContainer",
+                "click CloseBtn", "click MenuButton", "click Button_1" }).ToArray());
+        string[] views = shown.Split("BackPackPanel(Clone)\n").Skip(1).ToArray();
+        Assert.Equal(new Dictionary<string, string> { ["Res_0"] = "RawMaterial_4001", ["Res_10"] = "RawMaterial_4510" }, Slots(views[0]));
+        Assert.Equal(new Dictionary<string, string> { ["Res_0"] = "RawMaterial_4510", ["Res_10"] = "RawMaterial_4001" }, Slots(views[1]));
+        Assert.Equal(new Dictionary<string, string> { ["Res_0"] = "RawMaterial_4510" }, Slots(views[2]));
+        Assert.Matches("ResItem\\(Clone\\) pos=\\(0.32, 0.32, 0.00\\)\\s+ResSprite sprite=RawMaterial_4001\\s+Canvas\\s+Text text=\"5\"", views[2]);
+        string[] saved = File.ReadAllLines(Path.Combine(data, "Archives", "bag.save"));
+        Assert.Contains(global::Play.Item(0, 0, 4510, 2), saved);
+        Assert.DoesNotContain(saved, l => l.Contains("\"_i\":4001"));
+    }
+
+    [Fact]
+    public void EquipmentGoesOnlyIntoItsOwnSlotAndChangesTheArmour()
+    {
+        string data = global::Play.NewDataDir();
+        global::Play.WriteSave(data, "bag", 50, 0, new[] { global::Play.Item(0, 0, 3001, 1, 50), global::Play.Item(0, 1, 3002, 1, 50) });
+        string[] armour = { "click AttributeButton", "show Attribute6", "click NormalPanelBg(Clone)/CloseBtn#2" };
+        string shown = global::Play.Run(data, global::Play.LoadFirstSave.Concat(new[] { "click BagButton" })
+            .Concat(Move(Pack + "Res_0", Equip + "Res_0")).Concat(armour).Concat(new[] { "show Hat" })
+            .Concat(Move(Equip + "Res_0", Pack + "Res_5")).Concat(armour)
+            .Concat(Move(Pack + "Res_1", Equip + "Res_0")).Concat(new[] { "show NormalPanelBg(Clone)" }).ToArray());
+        MatchCollection values = Regex.Matches(shown, "Attribute6\\s+AttributeText text=\"\\S+\"\\s+AttributeValue text=\"(\\d+)\"");
+        Assert.Equal(new[] { "5", "0" }, values.Select(m => m.Groups[1].Value));
+        Assert.Contains("Hat sprite=", shown);
+        Dictionary<string, string> last = Slots(shown.Substring(shown.LastIndexOf("NormalPanelBg(Clone)")));
+        Assert.Equal("Equip_3002", last["Res_1"]);
+        Assert.Equal("Equip_3001", last["Res_5"]);
+        Assert.Equal(2, last.Count);
+    }
+
+    [Fact]
+    public void CraftingTurnsARecipesInputsIntoItsProduct()
+    {
+        string data = global::Play.NewDataDir();
+        global::Play.WriteSave(data, "bag", 50, 0, new[] { global::Play.Item(0, 0, 4001, 5), global::Play.Item(0, 1, 4001, 5), global::Play.Item(0, 2, 4510, 2),
+            global::Play.Item(0, 3, 4001, 2), global::Play.Item(0, 4, 4001, 2) });
+        string shown = global::Play.Run(data, global::Play.LoadFirstSave.Concat(new[] { "click BagButton" })
+            .Concat(Move(Pack + "Res_0", Craft + "Res_0")).Concat(Move(Pack + "Res_1", Craft + "Res_1"))
+            .Concat(new[] { "click " + Craft + "Button", "show CraftPanel(Clone)" })
+            .Concat(Move(Pack + "Res_2", Craft + "Res_0")).Concat(new[] { "click " + Craft + "Button", "show CraftPanel(Clone)", "click CloseBtn", "click BagButton" })
+            .Concat(Move(Craft + "Res_0", Pack + "Res_2")).Concat(Move(Craft + "Res_4", Pack + "Res_5"))
+            .Concat(Move(Pack + "Res_3", Craft + "Res_0")).Concat(Move(Pack + "Res_4", Craft + "Res_1"))
+            .Concat(new[] { "click " + Craft + "Button", "show CraftPanel(Clone)", "show BackPackPanel(Clone)" }).ToArray());
+        string[] crafts = shown.Split("CraftPanel(Clone)\n").Skip(1).ToArray();
+        Assert.Equal(new Dictionary<string, string> { ["Res_4"] = "RawMaterial_4101" }, Slots(crafts[0]));
+        Assert.Equal(new Dictionary<string, string> { ["Res_0"] = "RawMaterial_4510", ["Res_4"] = "RawMaterial_4101" }, Slots(crafts[1]));
+        Assert.Equal(new Dictionary<string, string> { ["Res_4"] = "RawMaterial_4101" }, Slots(crafts[2].Substring(0, crafts[2].IndexOf("BackPackPanel"))));
+        Assert.Equal(new Dictionary<string, string> { ["Res_2"] = "RawMaterial_4510", ["Res_5"] = "RawMaterial_4101" }, Slots(crafts[2].Substring(crafts[2].IndexOf("BackPackPanel"))));
+    }
+
+    [Fact]
+    public void WallsFloorsAndFacilitiesArePlacedOnTheNeighbouringTile()
+    {
+        string data = global::Play.NewDataDir();
+        global::Play.WriteSave(data, "bag", 50, 0, new[] { global::Play.Item(1, 0, 7001, 2), global::Play.Item(1, 1, 6001, 2), global::Play.Item(1, 2, 9001, 1, 100) }, x: 3, y: 0);
+        string[] Put(string quick, int x, int y) => new[] { "click " + quick, "press ShootDragPanel 600 360", "drag ShootDragPanel " + x + " " + y, "show EditTileMap", "release ShootDragPanel " + x + " " + y };
+        string shown = global::Play.Run(data, global::Play.LoadFirstSave.Concat(new[] { "show MapTileGrid" })
+            .Concat(Put("QuickBtn0", 600, 500)).Concat(Put("QuickBtn1", 600, 220)).Concat(Put("QuickBtn2", 740, 360)).Concat(new[] { "show MapTileGrid" }).ToArray());
+        int Count(string map, int nth) => int.Parse(Regex.Matches(shown, map + " tiles=(\\d+)")[nth].Groups[1].Value);
+        Assert.Equal(Count("WallTileMap", 0) + 1, Count("WallTileMap", 1));
+        Assert.Equal(Count("FloorTileMap", 0) + 1, Count("FloorTileMap", 1));
+        Assert.Equal(Count("FacilityTileMap", 0) + 1, Count("FacilityTileMap", 1));
+        Assert.Equal(3, Regex.Matches(shown, "EditTileMap tiles=1").Count);
+    }
+
+    [Fact]
+    public void AFacilitysBoxKeepsWhatIsPutInIt()
+    {
+        string data = global::Play.NewDataDir();
+        global::Play.WriteSave(data, "bag", 50, 0, new[] { global::Play.Item(0, 0, 4001, 5), "{\"_t\":4,\"_p\":{\"x\":0,\"y\":0},\"_i\":9001,\"_h\":100,\"_ct\":[]}" });
+        string shown = global::Play.Run(data, global::Play.LoadFirstSave.Concat(new[] { "click OperationButton" })
+            .Concat(Move(Pack + "Res_0", Pack + "Res_3#2")).Concat(new[] { "click CloseBtn", "click OperationButton", "show FacilityLayer" }).ToArray());
+        string[] panels = shown.Split("BackPackPanel(Clone)\n");
+        Assert.Empty(Slots(panels[1]));
+        Assert.Equal(new Dictionary<string, string> { ["Res_3"] = "RawMaterial_4001" }, Slots(panels[2]));
+    }
+
+    [Fact]
+    public void EquipmentSlotsTakeOnlyTheirOwnType()
+    {
+        global::Play.InProcess();
+        var layer = (BackpackLayer)RuntimeHelpers.GetUninitializedObject(typeof(BackpackLayer));
+        MethodInfo canPut = typeof(BackpackLayer).GetMethod("CanResPutTargetPos", BindingFlags.NonPublic | BindingFlags.Instance);
+        bool CanPut(Res res, GameEnum.BackpackType type, int index) => (bool)canPut.Invoke(layer, new object[] { res, type, index });
+        for (int slot = 0; slot < 4; slot++)
+            for (int type = 0; type < 4; type++)
+                Assert.Equal(slot == type, CanPut(new Equipment(3001 + type, 50), GameEnum.BackpackType.Equip, slot));
+        Assert.False(CanPut(new RawMaterial(4001, 1), GameEnum.BackpackType.Equip, 0));
+        Assert.True(CanPut(new Equipment(3002, 50), GameEnum.BackpackType.Craft, 0));
+        Assert.True(CanPut(new Weapon(1002, 100), GameEnum.BackpackType.Quick, 6));
+    }
+
+    [Fact]
+    public void RecipeKeysFollowTheSlotsInOrder()
+    {
+        global::Play.InProcess();
+        Assert.Equal("4001_4001_-1_-1_", RecipeCfg.GenStringKey(new[] { 4001, 4001, -1, -1 }, GameEnum.RecipeType.Normal));
+        Assert.Equal(4101, CfgController.GetInstance().GetRecipeCfgByStringKey("4001_4001_-1_-1_")._id);
+        Assert.Null(CfgController.GetInstance().GetRecipeCfgByStringKey("-1_4001_4001_-1_"));
+        Assert.Equal(4510, CfgController.GetInstance().GetRecipeCfgByStringKey("4002_4001_-1_-1_")._id);
+    }
+
+    [Fact]
+    public void SetResByType2IndexPutsAndClearsEachPanelsSlot()
+    {
+        global::Play.InProcess();
+        var pack = new BackpackModel();
+        foreach (GameEnum.BackpackType type in new[] { GameEnum.BackpackType.Pack, GameEnum.BackpackType.Quick, GameEnum.BackpackType.Craft })
+        {
+            var stone = new RawMaterial(4001, 3);
+            pack.SetResByType2Index(stone, type, 2);
+            Assert.Same(stone, pack.GetResByType2Index(type, 2));
+            Assert.True(pack.HasItem(type, 2));
+            pack.SetResByType2Index(new RawMaterial(4001, 0), type, 2);
+            Assert.False(pack.HasItem(type, 2));
+        }
+        pack.SetResByType2Index(new RawMaterial(4001, 3), GameEnum.BackpackType.Other, 0);
+        Assert.Empty(pack.GetPackRes());
+    }
+}
