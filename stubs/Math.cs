@@ -20,7 +20,6 @@ namespace UnityEngine
         public static float SqrMagnitude(Vector2 a) { return a.sqrMagnitude; }
         public static Vector2 operator +(Vector2 a, Vector2 b) { return new Vector2(a.x + b.x, a.y + b.y); }
         public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
-        public static Vector2 operator -(Vector2 a) { return new Vector2(-a.x, -a.y); }
         public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
         public static Vector2 operator *(float d, Vector2 a) { return new Vector2(a.x * d, a.y * d); }
         public static Vector2 operator *(Vector2 a, Vector2 b) { return new Vector2(a.x * b.x, a.y * b.y); }
@@ -70,7 +69,6 @@ namespace UnityEngine
         public static Vector2Int left { get { return new Vector2Int(-1, 0); } }
         public static Vector2Int right { get { return new Vector2Int(1, 0); } }
         public static Vector2Int operator +(Vector2Int a, Vector2Int b) { return new Vector2Int(a.x + b.x, a.y + b.y); }
-        public static Vector2Int operator -(Vector2Int a, Vector2Int b) { return new Vector2Int(a.x - b.x, a.y - b.y); }
         public static bool operator ==(Vector2Int a, Vector2Int b) { return a.x == b.x && a.y == b.y; }
         public static bool operator !=(Vector2Int a, Vector2Int b) { return !(a == b); }
         public static implicit operator Vector2(Vector2Int v) { return new Vector2(v.x, v.y); }
@@ -125,7 +123,6 @@ namespace UnityEngine
             Quaternion r = q * new Quaternion(v.x, v.y, v.z, 0) * Inverse(q);
             return new Vector3(r.x, r.y, r.z);
         }
-        public Vector3 eulerAngles { get { return new Vector3(0, 0, (float)(Math.Atan2(2 * (w * z + x * y), 1 - 2 * (y * y + z * z)) * 180 / Math.PI)); } }
     }
 
     [Serializable]
@@ -200,6 +197,5 @@ namespace UnityEngine
         public static void InitState(int seed) { _rng = new System.Random(seed); }
         public static float value { get { return (float)_rng.Next(0, 1 << 24) / ((1 << 24) - 1); } }
         public static int Range(int min, int max) { return max <= min ? min : _rng.Next(min, max); }
-        public static float Range(float min, float max) { return min + (max - min) * value; }
     }
 }

@@ -78,7 +78,6 @@ namespace UnityEngine.Events
     {
         private List<UnityAction> _calls = new List<UnityAction>();
         public void AddListener(UnityAction call) { _calls.Add(call); }
-        public void RemoveListener(UnityAction call) { _calls.Remove(call); }
         public override void RemoveAllListeners() { _calls.Clear(); }
         internal void CopyFrom(UnityEvent other) { _calls = new List<UnityAction>(other._calls); }
         public void Invoke() { foreach (UnityAction call in _calls.ToArray()) call(); }
@@ -88,7 +87,6 @@ namespace UnityEngine.Events
     {
         private List<UnityAction<T0>> _calls = new List<UnityAction<T0>>();
         public void AddListener(UnityAction<T0> call) { _calls.Add(call); }
-        public void RemoveListener(UnityAction<T0> call) { _calls.Remove(call); }
         public override void RemoveAllListeners() { _calls.Clear(); }
         public void Invoke(T0 arg0) { foreach (UnityAction<T0> call in _calls.ToArray()) call(arg0); }
     }

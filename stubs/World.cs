@@ -40,7 +40,6 @@ namespace UnityEngine
         private readonly Dictionary<string, bool> _bools = new Dictionary<string, bool>();
         public float speed { get; set; } = 1f;
         public void SetBool(string name, bool value) { _bools[name] = value; }
-        public bool GetBool(string name) { return _bools.TryGetValue(name, out bool v) && v; }
     }
 
     public class AudioSource : Behaviour
@@ -53,7 +52,7 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public static float pixelsPerUnit = 72f;
+        internal static float pixelsPerUnit = 72f;
         public static Camera main { get { return GameObject.FindWithTag("MainCamera")?.GetComponent<Camera>(); } }
 
         /// <summary>Screen pixels (origin bottom left, screen centre at the camera) to world units.</summary>
@@ -116,9 +115,7 @@ namespace UnityEngine
 
     public class Collision2D
     {
-        public Collision2D(Collider2D collider) { this.collider = collider; }
-        public Collider2D collider { get; private set; }
-        public GameObject gameObject { get { return collider.gameObject; } }
+        public GameObject gameObject { get; internal set; }
     }
 
     public struct RaycastHit2D
@@ -149,7 +146,7 @@ namespace UnityEngine
         public static int GetMask(params string[] layerNames) { return layerNames.Aggregate(0, (m, n) => m | 1 << NameToLayer(n)); }
     }
 
-    public enum KeyCode { None = 0, A = 97, D = 100, J = 106, L = 108, S = 115, W = 119 }
+    public enum KeyCode { A = 97, D = 100, J = 106, L = 108, S = 115, W = 119 }
 
     public class Input
     {
@@ -243,7 +240,6 @@ namespace UnityEngine.Tilemaps
         protected override Vector3 Cell { get { return GetComponentInParent<Grid>()?.cellSize ?? new Vector3(1, 1, 0); } }
         public int tileCount { get { return _tiles.Count; } }
         public bool HasTile(Vector3Int position) { return _tiles.ContainsKey(position); }
-        public TileBase GetTile(Vector3Int position) { return _tiles.TryGetValue(position, out TileBase t) ? t : null; }
         public void SetTile(Vector3Int position, TileBase tile)
         {
             if (tile == null) _tiles.Remove(position);
@@ -294,7 +290,7 @@ namespace UnityEngine.Advertisements
     /// <summary>An ad service, not rebuilt: an ad "plays" for some frames, then reports Finished.</summary>
     public class Advertisement
     {
-        public static int adFrames = 10;
+        internal static int adFrames = 10;
         private static Action<ShowResult> _playing;
         private static int _left;
 
