@@ -77,4 +77,26 @@ public class NewGameTests
         Assert.Equal(GameEnum.AttackType.Removte, attacks[3]._attackType);
         Assert.Equal(3.2f, attacks[3].AttackRange, 3);
     }
+
+    [Fact]
+    public void TheShippedDataHoldsEveryIdTheCodeNames()
+    {
+        Play.InProcess();
+        CfgController cfg = CfgController.GetInstance();
+        foreach (int id in new[] { 1001, 1002, 1003, 2001, 5001, 4510 })
+            Assert.NotNull(cfg.GetResCfgById(id));
+        Assert.Contains(new[] { 1001, 1002, 1003 }, id => ((WeaponCfg)cfg.GetResCfgById(id)).AttackCfg._attackType == GameEnum.AttackType.Dig);
+        Assert.Contains(new[] { 1001, 1002, 1003 }, id => cfg.GetResCfgById(((WeaponCfg)cfg.GetResCfgById(id)).ConsumeId) != null);
+        for (int id = 1001; id <= 1009; id++)
+        {
+            PersonCfg monster = cfg.GetMonsterCfgById(id);
+            Assert.NotNull(((WeaponCfg)cfg.GetResCfgById(monster._weaponId)).AttackCfg);
+            Assert.NotNull(cfg.GetResCfgById(monster._productId));
+        }
+        for (int id = 8001; id <= 8009; id++)
+            Assert.NotNull(cfg.GetResCfgById(((RockCfg)cfg.GetResCfgById(id))._productId));
+        Assert.All(cfg.GetRecipeCfgList().Keys, id => Assert.NotNull(ModelFactory.GenResItem(id)));
+        foreach (GameEnum.ResType type in new[] { GameEnum.ResType.Wall, GameEnum.ResType.Floor, GameEnum.ResType.Facility, GameEnum.ResType.Equipment })
+            Assert.Contains(Enumerable.Range(1001, 9), id => cfg.GetResCfgById(cfg.GetMonsterCfgById(id)._productId).GetResType() == type);
+    }
 }
