@@ -61,13 +61,14 @@ public static class Play
 
     public static UnityEngine.GameObject Find(string name) { return _session.Find(name); }
 
-    /// <summary>Runs frames until the condition holds; false if it never did.</summary>
+    /// <summary>Runs frames until the condition holds, at most maxFrames; false if it never did.</summary>
     public static bool Until(System.Func<bool> condition, int maxFrames)
     {
         for (int i = 0; i < maxFrames; i++)
         {
             if (condition()) return true;
             UnityEngine.Engine.Step();
+            System.Threading.Thread.Sleep(2); // the monsters' path-finding threads run in real time
         }
         return condition();
     }
