@@ -17,7 +17,9 @@ public class NewGameTests
     [Fact]
     public void NewGameShowsTheGameScreenAndTheMapAroundThePlayer()
     {
-        string shown = Play.Run(Play.NewDataDir(), NewGame.Concat(new[] { "show" }).ToArray());
+        string shown = Play.Run(Play.NewDataDir(), NewGame.Take(4).Concat(new[] { "frames 3", "show UIRoot_B", "frames 20", "show" }).ToArray());
+        Assert.Contains("GameLoadPanel", shown.Substring(0, shown.IndexOf("AppMain")));
+        shown = shown.Substring(shown.IndexOf("AppMain"));
         Assert.DoesNotContain("GameLoadPanel", shown);
         Assert.DoesNotContain("AppMainLayer", shown);
         Assert.Matches("HpProgress value=1\\s+ProgressText text=\"50/50\"", shown);
