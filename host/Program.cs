@@ -81,9 +81,9 @@ public class Host
                 case "quit": return false;
                 case "frames": for (int i = int.Parse(w[1]); i > 0; i--) Engine.Step(); return true;
                 case "show": _out.Write(Show(w.Length > 1 ? w[1] : null)); break;
-                case "click": Need<Button>(w[1]).onClick.Invoke(); break;
-                case "type": Need<InputField>(w[1]).Type(string.Join(" ", w.Skip(2))); break;
-                case "choose": Need<Dropdown>(w[1]).value = int.Parse(w[2]); break;
+                case "click": Need<Button>(Find(w[1])).onClick.Invoke(); break;
+                case "type": Need<InputField>(Find(w[1])).Type(string.Join(" ", w.Skip(2))); break;
+                case "choose": Need<Dropdown>(Find(w[1])).value = int.Parse(w[2]); break;
                 case "press": case "drag": case "release": Pointer(w); break;
                 case "touch": Touch(Find(w[1]), Find(w[2])); break;
                 case "layer": Find(w[1]).layer = int.TryParse(w[2], out int n) ? n : LayerMask.NameToLayer(w[2]); break;
@@ -118,11 +118,10 @@ public class Host
         return found ?? throw new ArgumentException("no active object " + name);
     }
 
-    /// <summary>A control on NAME; a placeholder has the controls its prefab would have had.</summary>
-    private T Need<T>(string name) where T : Component
+    /// <summary>A component on the object; a placeholder has those its prefab would have had (the stand-in's GetComponent).</summary>
+    private static T Need<T>(GameObject go) where T : Component
     {
-        GameObject go = Find(name);
-        return (go.placeholder ? go.GetComponent<T>() : go.components.OfType<T>().FirstOrDefault()) ?? throw new ArgumentException(name + " has no " + typeof(T).Name);
+        return go.GetComponent<T>() ?? throw new ArgumentException(go.name + " has no " + typeof(T).Name);
     }
 
     private static bool OnCanvas(GameObject go) { return go.transform.Root().gameObject.components.OfType<Canvas>().Any(); }
@@ -155,17 +154,10 @@ public class Host
     /// <summary>A physics contact: each side's behaviours get OnTriggerEnter2D with the other's collider.</summary>
     private void Touch(GameObject a, GameObject b)
     {
-        Collider2D ca = ColliderOf(a), cb = ColliderOf(b);
+        Collider2D ca = Need<Collider2D>(a), cb = Need<Collider2D>(b);
         if (!ca.enabled || !cb.enabled || !a.activeInHierarchy || !b.activeInHierarchy) { _out.WriteLine("no contact"); return; }
         foreach (MonoBehaviour mb in a.components.OfType<MonoBehaviour>().ToList()) Engine.Call(mb, "OnTriggerEnter2D", cb);
         foreach (MonoBehaviour mb in b.components.OfType<MonoBehaviour>().ToList()) Engine.Call(mb, "OnTriggerEnter2D", ca);
-    }
-
-    private static Collider2D ColliderOf(GameObject go)
-    {
-        Collider2D c = go.components.OfType<Collider2D>().FirstOrDefault(x => x != null);
-        if (c == null && go.placeholder) c = go.AddComponent<BoxCollider2D>();
-        return c ?? throw new ArgumentException(go.name + " has no collider");
     }
 
     /// <summary>The active tree under NAME, or all: names, control values, world positions, tile counts.</summary>

@@ -24,9 +24,9 @@ public class BackpackTests
     [Fact]
     public void ItemsMoveSwapAndDropOutsideTheLayer()
     {
-        string data = global::Play.NewDataDir();
-        global::Play.WriteSave(data, "bag", 50, 0, new[] { global::Play.Item(0, 0, 4001, 5), global::Play.Item(0, 4, 4510, 2) });
-        string shown = global::Play.Run(data, global::Play.LoadFirstSave.Concat(new[] { "click BagButton" })
+        string data = Play.NewDataDir();
+        Play.WriteSave(data, "bag", 50, 0, new[] { Play.Item(0, 0, 4001, 5), Play.Item(0, 4, 4510, 2) });
+        string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "click BagButton" })
             .Concat(Move(Pack + "Res_4", Pack + "Res_10")).Concat(new[] { "show BackPackPanel(Clone)" })
             .Concat(Move(Pack + "Res_10", Pack + "Res_0")).Concat(new[] { "show BackPackPanel(Clone)" })
             .Concat(new[] { "press " + Pack + "Res_10", "release BackPackPanel(Clone) 40 40", "show BackPackPanel(Clone)", "show ResourceContainer",
@@ -37,17 +37,17 @@ public class BackpackTests
         Assert.Equal(new Dictionary<string, string> { ["Res_0"] = "RawMaterial_4510" }, Slots(views[2]));
         Assert.Matches("ResItem\\(Clone\\) pos=\\(0.32, 0.32, 0.00\\)\\s+ResSprite sprite=RawMaterial_4001\\s+Canvas\\s+Text text=\"5\"", views[2]);
         string[] saved = File.ReadAllLines(Path.Combine(data, "Archives", "bag.save"));
-        Assert.Contains(global::Play.Item(0, 0, 4510, 2), saved);
+        Assert.Contains(Play.Item(0, 0, 4510, 2), saved);
         Assert.DoesNotContain(saved, l => l.Contains("\"_i\":4001"));
     }
 
     [Fact]
     public void EquipmentGoesOnlyIntoItsOwnSlotAndChangesTheArmour()
     {
-        string data = global::Play.NewDataDir();
-        global::Play.WriteSave(data, "bag", 50, 0, new[] { global::Play.Item(0, 0, 3001, 1, 50), global::Play.Item(0, 1, 3002, 1, 50) });
+        string data = Play.NewDataDir();
+        Play.WriteSave(data, "bag", 50, 0, new[] { Play.Item(0, 0, 3001, 1, 50), Play.Item(0, 1, 3002, 1, 50) });
         string[] armour = { "click AttributeButton", "show Attribute6", "click NormalPanelBg(Clone)/CloseBtn#2" };
-        string shown = global::Play.Run(data, global::Play.LoadFirstSave.Concat(new[] { "click BagButton" })
+        string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "click BagButton" })
             .Concat(Move(Pack + "Res_0", Equip + "Res_0")).Concat(armour).Concat(new[] { "show Hat" })
             .Concat(Move(Equip + "Res_0", Pack + "Res_5")).Concat(armour)
             .Concat(Move(Pack + "Res_1", Equip + "Res_0")).Concat(new[] { "show NormalPanelBg(Clone)" }).ToArray());
@@ -63,10 +63,10 @@ public class BackpackTests
     [Fact]
     public void CraftingTurnsARecipesInputsIntoItsProduct()
     {
-        string data = global::Play.NewDataDir();
-        global::Play.WriteSave(data, "bag", 50, 0, new[] { global::Play.Item(0, 0, 4001, 5), global::Play.Item(0, 1, 4001, 5), global::Play.Item(0, 2, 4510, 2),
-            global::Play.Item(0, 3, 4001, 2), global::Play.Item(0, 4, 4001, 2) });
-        string shown = global::Play.Run(data, global::Play.LoadFirstSave.Concat(new[] { "click BagButton" })
+        string data = Play.NewDataDir();
+        Play.WriteSave(data, "bag", 50, 0, new[] { Play.Item(0, 0, 4001, 5), Play.Item(0, 1, 4001, 5), Play.Item(0, 2, 4510, 2),
+            Play.Item(0, 3, 4001, 2), Play.Item(0, 4, 4001, 2) });
+        string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "click BagButton" })
             .Concat(Move(Pack + "Res_0", Craft + "Res_0")).Concat(Move(Pack + "Res_1", Craft + "Res_1"))
             .Concat(new[] { "click " + Craft + "Button", "show CraftPanel(Clone)" })
             .Concat(Move(Pack + "Res_2", Craft + "Res_0")).Concat(new[] { "click " + Craft + "Button", "show CraftPanel(Clone)", "click CloseBtn", "click BagButton" })
@@ -83,10 +83,10 @@ public class BackpackTests
     [Fact]
     public void WallsFloorsAndFacilitiesArePlacedOnTheNeighbouringTile()
     {
-        string data = global::Play.NewDataDir();
-        global::Play.WriteSave(data, "bag", 50, 0, new[] { global::Play.Item(1, 0, 7001, 2), global::Play.Item(1, 1, 6001, 2), global::Play.Item(1, 2, 9001, 1, 100) }, x: 3, y: 0);
+        string data = Play.NewDataDir();
+        Play.WriteSave(data, "bag", 50, 0, new[] { Play.Item(1, 0, 7001, 2), Play.Item(1, 1, 6001, 2), Play.Item(1, 2, 9001, 1, 100) }, x: 3, y: 0);
         string[] Put(string quick, int x, int y) => new[] { "click " + quick, "press ShootDragPanel 600 360", "drag ShootDragPanel " + x + " " + y, "show EditTileMap", "release ShootDragPanel " + x + " " + y };
-        string shown = global::Play.Run(data, global::Play.LoadFirstSave.Concat(new[] { "show MapTileGrid" })
+        string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "show MapTileGrid" })
             .Concat(Put("QuickBtn0", 600, 500)).Concat(Put("QuickBtn1", 600, 220)).Concat(Put("QuickBtn2", 740, 360)).Concat(new[] { "show MapTileGrid" }).ToArray());
         int Count(string map, int nth) => int.Parse(Regex.Matches(shown, map + " tiles=(\\d+)")[nth].Groups[1].Value);
         Assert.Equal(Count("WallTileMap", 0) + 1, Count("WallTileMap", 1));
@@ -98,9 +98,9 @@ public class BackpackTests
     [Fact]
     public void AFacilitysBoxKeepsWhatIsPutInIt()
     {
-        string data = global::Play.NewDataDir();
-        global::Play.WriteSave(data, "bag", 50, 0, new[] { global::Play.Item(0, 0, 4001, 5), "{\"_t\":4,\"_p\":{\"x\":0,\"y\":0},\"_i\":9001,\"_h\":100,\"_ct\":[]}" });
-        string shown = global::Play.Run(data, global::Play.LoadFirstSave.Concat(new[] { "click OperationButton" })
+        string data = Play.NewDataDir();
+        Play.WriteSave(data, "bag", 50, 0, new[] { Play.Item(0, 0, 4001, 5), "{\"_t\":4,\"_p\":{\"x\":0,\"y\":0},\"_i\":9001,\"_h\":100,\"_ct\":[]}" });
+        string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "click OperationButton" })
             .Concat(Move(Pack + "Res_0", Pack + "Res_3#2")).Concat(new[] { "click CloseBtn", "click OperationButton", "show FacilityLayer" }).ToArray());
         string[] panels = shown.Split("BackPackPanel(Clone)\n");
         Assert.Empty(Slots(panels[1]));
@@ -110,7 +110,7 @@ public class BackpackTests
     [Fact]
     public void EquipmentSlotsTakeOnlyTheirOwnType()
     {
-        global::Play.InProcess();
+        Play.InProcess();
         var layer = (BackpackLayer)RuntimeHelpers.GetUninitializedObject(typeof(BackpackLayer));
         MethodInfo canPut = typeof(BackpackLayer).GetMethod("CanResPutTargetPos", BindingFlags.NonPublic | BindingFlags.Instance);
         bool CanPut(Res res, GameEnum.BackpackType type, int index) => (bool)canPut.Invoke(layer, new object[] { res, type, index });
@@ -125,7 +125,7 @@ public class BackpackTests
     [Fact]
     public void RecipeKeysFollowTheSlotsInOrder()
     {
-        global::Play.InProcess();
+        Play.InProcess();
         Assert.Equal("4001_4001_-1_-1_", RecipeCfg.GenStringKey(new[] { 4001, 4001, -1, -1 }, GameEnum.RecipeType.Normal));
         Assert.Equal(4101, CfgController.GetInstance().GetRecipeCfgByStringKey("4001_4001_-1_-1_")._id);
         Assert.Null(CfgController.GetInstance().GetRecipeCfgByStringKey("-1_4001_4001_-1_"));
@@ -135,7 +135,7 @@ public class BackpackTests
     [Fact]
     public void SetResByType2IndexPutsAndClearsEachPanelsSlot()
     {
-        global::Play.InProcess();
+        Play.InProcess();
         var pack = new BackpackModel();
         foreach (GameEnum.BackpackType type in new[] { GameEnum.BackpackType.Pack, GameEnum.BackpackType.Quick, GameEnum.BackpackType.Craft })
         {
