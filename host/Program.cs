@@ -86,8 +86,6 @@ public class Host
                 case "choose": Need<Dropdown>(Find(w[1])).value = int.Parse(w[2]); break;
                 case "press": case "drag": case "release": Pointer(w); break;
                 case "touch": Touch(Find(w[1]), Find(w[2])); break;
-                case "layer": Find(w[1]).layer = int.TryParse(w[2], out int n) ? n : LayerMask.NameToLayer(w[2]); break;
-                case "tag": Find(w[1]).tag = w[2]; break;
                 default: _out.WriteLine("error: unknown command " + w[0]); return true;
             }
         }
@@ -182,7 +180,7 @@ public class Host
                 case InputField f: sb.Append(" input=\"").Append(f.text).Append('"'); break;
                 case Slider s: sb.Append(" value=").Append(s.value.ToString("0.##", CultureInfo.InvariantCulture)); break;
                 case Dropdown d: sb.Append(" choice=").Append(d.value).Append(" options=[").Append(string.Join("|", d.options.Select(o => o.text))).Append(']'); break;
-                case Image i when i.sprite != null: sb.Append(" sprite=").Append(i.sprite.name); break;
+                case Image i when i.enabled && i.sprite != null: sb.Append(" sprite=").Append(i.sprite.name); break;
                 case SpriteRenderer r when r.sprite != null: sb.Append(" sprite=").Append(r.sprite.name); break;
                 case Tilemap m: sb.Append(" tiles=").Append(m.tileCount); break;
                 case BasePersonBehaviour p when p.Person != null: sb.Append(" hp=").Append(p.Person.HP); break;

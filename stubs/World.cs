@@ -182,7 +182,8 @@ namespace UnityEngine
     }
 
     /// <summary>Plain view data standing for a prefab's content: Assets/Resources/PATH.txt, a line each:
-    /// "CHILD/PATH rect X Y WIDTH HEIGHT" (anchored position and size, centre anchored) or "CHILD/PATH grid CELLX CELLY".</summary>
+    /// "CHILD/PATH rect X Y WIDTH HEIGHT" (anchored position and size, centre anchored), "CHILD/PATH grid CELLX CELLY",
+    /// "CHILD/PATH layer NAME", "CHILD/PATH tag NAME" or "CHILD/PATH component TYPE" ("." is the root).</summary>
     internal static class ViewData
     {
         internal static GameObject Load(string path)
@@ -193,8 +194,11 @@ namespace UnityEngine
             foreach (string line in File.ReadAllLines(file))
             {
                 string[] f = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
-                if (f.Length < 4 || f[0].StartsWith("#")) continue;
+                if (f.Length < 3 || f[0].StartsWith("#")) continue;
                 Transform t = f[0] == "." ? root.transform : root.transform.Find(f[0]);
+                if (f[1] == "layer") { t.gameObject.layer = LayerMask.NameToLayer(f[2]); continue; }
+                if (f[1] == "tag") { t.gameObject.tag = f[2]; continue; }
+                if (f[1] == "component") { t.gameObject.AddComponent(AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(f[2])).First(x => x != null)); continue; }
                 float[] n = f.Skip(2).Select(x => float.Parse(x, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
                 if (f[1] == "grid") t.GetComponent<Grid>().cellSize = new Vector3(n[0], n[1], 0);
                 else

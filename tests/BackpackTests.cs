@@ -84,15 +84,16 @@ public class BackpackTests
     public void WallsFloorsAndFacilitiesArePlacedOnTheNeighbouringTile()
     {
         string data = Play.NewDataDir();
-        Play.WriteSave(data, "bag", 50, 0, new[] { Play.Item(1, 0, 7001, 2), Play.Item(1, 1, 6001, 2), Play.Item(1, 2, 9001, 1, 100) }, x: 3, y: 0);
+        Play.WriteSave(data, "bag", 50, 0, new[] { Play.Item(1, 0, 7001, 3), Play.Item(1, 1, 6001, 2), Play.Item(1, 2, 9001, 1, 100) }, x: 3, y: 0);
         string[] Put(string quick, int x, int y) => new[] { "click " + quick, "press ShootDragPanel 600 360", "drag ShootDragPanel " + x + " " + y, "show EditTileMap", "release ShootDragPanel " + x + " " + y };
         string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "show MapTileGrid" })
-            .Concat(Put("QuickBtn0", 600, 500)).Concat(Put("QuickBtn1", 600, 220)).Concat(Put("QuickBtn2", 740, 360)).Concat(new[] { "show MapTileGrid" }).ToArray());
+            .Concat(Put("QuickBtn0", 600, 500)).Concat(new[] { "show QuickBtn0" }).Concat(Put("QuickBtn1", 600, 220)).Concat(Put("QuickBtn2", 740, 360)).Concat(new[] { "show MapTileGrid" }).ToArray());
         int Count(string map, int nth) => int.Parse(Regex.Matches(shown, map + " tiles=(\\d+)")[nth].Groups[1].Value);
         Assert.Equal(Count("WallTileMap", 0) + 1, Count("WallTileMap", 1));
         Assert.Equal(Count("FloorTileMap", 0) + 1, Count("FloorTileMap", 1));
         Assert.Equal(Count("FacilityTileMap", 0) + 1, Count("FacilityTileMap", 1));
         Assert.Equal(3, Regex.Matches(shown, "EditTileMap tiles=1").Count);
+        Assert.Matches("QuickBtn0\\s+PackItem\\(Clone\\)\\s+ResIamge sprite=Pack_Wall_7001\\s+ResCountLabel text=\"2\"", shown);
     }
 
     [Fact]

@@ -120,7 +120,6 @@ public class CombatTests
         string data = Play.NewDataDir();
         Play.WriteSave(data, "dig", 50, 0, new[] { Play.Item(1, 0, 1001, 1, 100) }, x: 3, y: 5);
         string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "show RockTileMap", "show WallTileMap", "click QuickBtn0",
-            "layer RockTileMap Rock", "layer WallTileMap Wall",
             "press ShootDragPanel 600 360", "drag ShootDragPanel 450 360", "release ShootDragPanel 450 360", "frames 6", "touch DigPre(Clone) RockTileMap", "frames 40",
             "press ShootDragPanel 600 360", "drag ShootDragPanel 800 360", "release ShootDragPanel 800 360", "frames 6", "touch DigPre(Clone) WallTileMap", "frames 40",
             "show RockTileMap", "show WallTileMap", "show ResourceContainer" }).ToArray());

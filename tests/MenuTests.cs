@@ -19,4 +19,11 @@ public class MenuTests
         Assert.Contains("ArchiveInfoPanel", screens[4]);
         Assert.Contains("Dropdown choice=0", screens[5]);
     }
+
+    [Fact]
+    public void ClickSoundsRemoveThemselvesAfterThreeSeconds()
+    {
+        string shown = Play.Run(Play.NewDataDir(), "click Button_2", "click Button_2", "click Button_2", "show AudioPre(Clone)#3", "frames 200", "show");
+        Assert.Single(System.Text.RegularExpressions.Regex.Matches(shown, "AudioPre\\(Clone\\)"));
+    }
 }

@@ -659,6 +659,7 @@ public class PlayerBehaviour : BasePersonBehaviour
         else
         {
             _player.Person.SetBehaviourType(GameEnum.BehaviourType.HoldRes);
+            EventController.TriggerEvent(EventName.RefreshQuickBtn);
         }
     }
 
