@@ -37,9 +37,8 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        private readonly Dictionary<string, bool> _bools = new Dictionary<string, bool>();
         public float speed { get; set; } = 1f;
-        public void SetBool(string name, bool value) { _bools[name] = value; }
+        public void SetBool(string name, bool value) { }
     }
 
     public class AudioSource : Behaviour
@@ -70,41 +69,34 @@ namespace UnityEngine
 
     public class Screen
     {
-        public static int width { get; set; } = 1280;
-        public static int height { get; set; } = 720;
+        public static int width { get; } = 1280;
+        public static int height { get; } = 720;
     }
 
-    public abstract class GridLayout : Behaviour
+    public class Grid : Behaviour
     {
-        protected virtual Vector3 Cell { get { return new Vector3(1, 1, 0); } }
+        public Vector3 cellSize { get; set; } = new Vector3(1, 1, 0);
         public Vector3 CellToWorld(Vector3Int cell)
         {
-            Vector3 s = Cell;
+            Vector3 s = cellSize;
             return transform.TransformPoint(new Vector3(cell.x * s.x, cell.y * s.y, 0));
         }
         public Vector3Int WorldToCell(Vector3 world)
         {
-            Vector3 p = transform.InverseTransformPoint(world), s = Cell;
+            Vector3 p = transform.InverseTransformPoint(world), s = cellSize;
             return new Vector3Int((int)Math.Floor(p.x / s.x + 1e-4f), (int)Math.Floor(p.y / s.y + 1e-4f), 0);
         }
-    }
-
-    public class Grid : GridLayout
-    {
-        public Vector3 cellSize { get; set; } = new Vector3(1, 1, 0);
-        protected override Vector3 Cell { get { return cellSize; } }
     }
 
     public class Rigidbody2D : Component
     {
         public float mass { get; set; } = 1f;
         public float inertia { get; set; }
-        public float angularVelocity { get; set; }
         public Vector2 velocity { get; set; }
         public Vector2 position { get { return transform.position; } set { transform.position = new Vector3(value.x, value.y, transform.position.z); } }
         public void AddForce(Vector2 force) { velocity += force / mass * Time.step; }
         public void AddRelativeForce(Vector2 force) { AddForce(transform.rotation * (Vector3)force); }
-        public void AddTorque(float torque) { angularVelocity += torque * Time.step; }
+        public void AddTorque(float torque) { }
         internal void Move(float dt) { if (velocity != Vector2.zero) position += velocity * dt; }
     }
 
@@ -238,10 +230,9 @@ namespace UnityEngine.Tilemaps
         public Sprite sprite { get; set; }
     }
 
-    public class Tilemap : GridLayout
+    public class Tilemap : Behaviour
     {
         private Dictionary<Vector3Int, TileBase> _tiles = new Dictionary<Vector3Int, TileBase>();
-        protected override Vector3 Cell { get { return GetComponentInParent<Grid>()?.cellSize ?? new Vector3(1, 1, 0); } }
         public int tileCount { get { return _tiles.Count; } }
         public bool HasTile(Vector3Int position) { return _tiles.ContainsKey(position); }
         public void SetTile(Vector3Int position, TileBase tile)

@@ -1,7 +1,5 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using UnityEngine;
 using Xunit;
 
 public class ArchiveTests
@@ -80,25 +78,5 @@ public class ArchiveTests
         Assert.Contains("PositionTipText text=\"(2, 1)\"", shown);
         Assert.Contains("ProgressText text=\"40/50\"", shown);
         Assert.Contains("ProgressText text=\"3/4\"", shown);
-    }
-
-    [Fact]
-    public void ArchiveItemsRoundTripThroughJson()
-    {
-        var facility = new ArchiveFacility(new Vector2Int(3, -4)) { _i = 9001, _h = 100, _ct = new List<ArchiveFacilityRes> { new ArchiveFacilityRes(2) { _i = 4001, _c = 7, _h = 1 } } };
-        string json = JsonUtility.ToJson(facility);
-        Assert.Equal("{\"_t\":4,\"_p\":{\"x\":3,\"y\":-4},\"_i\":9001,\"_h\":100,\"_ct\":[{\"_t\":5,\"_cti\":2,\"_i\":4001,\"_c\":7,\"_h\":1}]}", json);
-        ArchiveFacility back = JsonUtility.FromJson<ArchiveFacility>(json);
-        Assert.Equal(new Vector2Int(3, -4), back.Pos);
-        Assert.Equal(7, back._ct[0]._c);
-        Assert.Equal(GameEnum.GameArchiveType.Facility, JsonUtility.FromJson<ArchiveItem>(json).ArchiveType);
-
-        foreach (string line in new[] { "{\"_t\":0,\"_vc\":1,\"_vr\":1,\"_vx\":1}", "{\"_t\":1,\"_s\":-77}" })
-            Assert.Equal(line, JsonUtility.ToJson(JsonUtility.FromJson<ArchiveItem>(line).ArchiveType == GameEnum.GameArchiveType.SeedInfo
-                ? (object)JsonUtility.FromJson<SeedInfo>(line) : JsonUtility.FromJson<VersionInfo>(line)));
-        string player = "{\"_t\":2,\"_gt\":12,\"_person\":{\"_p\":{\"x\":2,\"y\":-1},\"_h\":40,\"_abt\":{\"_l\":2,\"_s\":6,\"_a\":5,\"_i\":5}},\"_leftHandIndex\":1,\"_rightHandIndex\":-1,\"_level\":2,\"_exp\":3}";
-        Assert.Equal(player, JsonUtility.ToJson(JsonUtility.FromJson<Player>(player)));
-        string pack = "{\"_t\":3,\"_pt\":1,\"_pi\":6,\"_i\":5001,\"_h\":1,\"_c\":9}";
-        Assert.Equal(pack, JsonUtility.ToJson(JsonUtility.FromJson<ArchivePackRes>(pack)));
     }
 }

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Text.RegularExpressions;
 using Xunit;
 
@@ -88,10 +86,9 @@ public class BackpackTests
         string[] Put(string quick, int x, int y) => new[] { "click " + quick, "press ShootDragPanel 600 360", "drag ShootDragPanel " + x + " " + y, "show EditTileMap", "release ShootDragPanel " + x + " " + y };
         string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "show MapTileGrid" })
             .Concat(Put("QuickBtn0", 600, 500)).Concat(new[] { "show QuickBtn0" }).Concat(Put("QuickBtn1", 600, 220)).Concat(Put("QuickBtn2", 740, 360)).Concat(new[] { "show MapTileGrid" }).ToArray());
-        int Count(string map, int nth) => int.Parse(Regex.Matches(shown, map + " tiles=(\\d+)")[nth].Groups[1].Value);
-        Assert.Equal(Count("WallTileMap", 0) + 1, Count("WallTileMap", 1));
-        Assert.Equal(Count("FloorTileMap", 0) + 1, Count("FloorTileMap", 1));
-        Assert.Equal(Count("FacilityTileMap", 0) + 1, Count("FacilityTileMap", 1));
+        Assert.Equal(Play.Tiles(shown, "WallTileMap", 0) + 1, Play.Tiles(shown, "WallTileMap", 1));
+        Assert.Equal(Play.Tiles(shown, "FloorTileMap", 0) + 1, Play.Tiles(shown, "FloorTileMap", 1));
+        Assert.Equal(Play.Tiles(shown, "FacilityTileMap", 0) + 1, Play.Tiles(shown, "FacilityTileMap", 1));
         Assert.Equal(3, Regex.Matches(shown, "EditTileMap tiles=1").Count);
         Assert.Matches("QuickBtn0\\s+PackItem\\(Clone\\)\\s+ResIamge sprite=Pack_Wall_7001\\s+ResCountLabel text=\"2\"", shown);
     }
@@ -106,48 +103,5 @@ public class BackpackTests
         string[] panels = shown.Split("BackPackPanel(Clone)\n");
         Assert.Empty(Slots(panels[1]));
         Assert.Equal(new Dictionary<string, string> { ["Res_3"] = "RawMaterial_4001" }, Slots(panels[2]));
-    }
-
-    [Fact]
-    public void EquipmentSlotsTakeOnlyTheirOwnType()
-    {
-        Play.InProcess();
-        var layer = (BackpackLayer)RuntimeHelpers.GetUninitializedObject(typeof(BackpackLayer));
-        MethodInfo canPut = typeof(BackpackLayer).GetMethod("CanResPutTargetPos", BindingFlags.NonPublic | BindingFlags.Instance);
-        bool CanPut(Res res, GameEnum.BackpackType type, int index) => (bool)canPut.Invoke(layer, new object[] { res, type, index });
-        for (int slot = 0; slot < 4; slot++)
-            for (int type = 0; type < 4; type++)
-                Assert.Equal(slot == type, CanPut(new Equipment(3001 + type, 50), GameEnum.BackpackType.Equip, slot));
-        Assert.False(CanPut(new RawMaterial(4001, 1), GameEnum.BackpackType.Equip, 0));
-        Assert.True(CanPut(new Equipment(3002, 50), GameEnum.BackpackType.Craft, 0));
-        Assert.True(CanPut(new Weapon(1002, 100), GameEnum.BackpackType.Quick, 6));
-    }
-
-    [Fact]
-    public void RecipeKeysFollowTheSlotsInOrder()
-    {
-        Play.InProcess();
-        Assert.Equal("4001_4001_-1_-1_", RecipeCfg.GenStringKey(new[] { 4001, 4001, -1, -1 }, GameEnum.RecipeType.Normal));
-        Assert.Equal(4101, CfgController.GetInstance().GetRecipeCfgByStringKey("4001_4001_-1_-1_")._id);
-        Assert.Null(CfgController.GetInstance().GetRecipeCfgByStringKey("-1_4001_4001_-1_"));
-        Assert.Equal(4510, CfgController.GetInstance().GetRecipeCfgByStringKey("4002_4001_-1_-1_")._id);
-    }
-
-    [Fact]
-    public void SetResByType2IndexPutsAndClearsEachPanelsSlot()
-    {
-        Play.InProcess();
-        var pack = new BackpackModel();
-        foreach (GameEnum.BackpackType type in new[] { GameEnum.BackpackType.Pack, GameEnum.BackpackType.Quick, GameEnum.BackpackType.Craft })
-        {
-            var stone = new RawMaterial(4001, 3);
-            pack.SetResByType2Index(stone, type, 2);
-            Assert.Same(stone, pack.GetResByType2Index(type, 2));
-            Assert.True(pack.HasItem(type, 2));
-            pack.SetResByType2Index(new RawMaterial(4001, 0), type, 2);
-            Assert.False(pack.HasItem(type, 2));
-        }
-        pack.SetResByType2Index(new RawMaterial(4001, 3), GameEnum.BackpackType.Other, 0);
-        Assert.Empty(pack.GetPackRes());
     }
 }

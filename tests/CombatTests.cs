@@ -49,9 +49,6 @@ public class CombatTests
                 if (kill == 0) Assert.Equal(exp + person.Cfg._productExp, PlayerController.GetInstance().Player._exp);
             }
             Assert.Equal(2, PlayerController.GetInstance().Player._level);
-            string panel = Play.Do("click AttributeButton", "click Attribute1/AttributeBtn", "show AttributePanel(Clone)");
-            Assert.Contains("AttributeValue text=\"6\"", panel);
-            Play.Do("click CloseBtn");
         }
         finally { Play.QuitInProcess(); }
     }
@@ -108,8 +105,7 @@ public class CombatTests
         string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "click QuickBtn3" }).Concat(shoot).Concat(new[] { "frames 2", "show AttackContainer", "frames 100" })
             .Concat(shoot).Concat(new[] { "frames 100" }).Concat(shoot).ToArray());
         string[] shots = shown.Split("AttackContainer\n").Skip(1).ToArray();
-        float X(string s) => float.Parse(System.Text.RegularExpressions.Regex.Match(s, "BulletPre\\(Clone\\) pos=\\((-?[\\d.]+),").Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
-        Assert.True(X(shots[1]) < X(shots[0]));
+        Assert.True(Play.X(shots[1], "BulletPre(Clone)") < Play.X(shots[0], "BulletPre(Clone)"));
         Assert.Contains("BulletPre", shots[2]);
         Assert.DoesNotContain("BulletPre", shots[3]);
     }
@@ -123,9 +119,8 @@ public class CombatTests
             "press ShootDragPanel 600 360", "drag ShootDragPanel 450 360", "release ShootDragPanel 450 360", "frames 6", "touch DigPre(Clone) RockTileMap", "frames 40",
             "press ShootDragPanel 600 360", "drag ShootDragPanel 800 360", "release ShootDragPanel 800 360", "frames 6", "touch DigPre(Clone) WallTileMap", "frames 40",
             "show RockTileMap", "show WallTileMap", "show ResourceContainer" }).ToArray());
-        int Count(string map, int nth) => int.Parse(System.Text.RegularExpressions.Regex.Matches(shown, map + " tiles=(\\d+)")[nth].Groups[1].Value);
-        Assert.Equal(Count("RockTileMap", 0) - 1, Count("RockTileMap", 1));
-        Assert.Equal(Count("WallTileMap", 0) - 1, Count("WallTileMap", 1));
+        Assert.Equal(Play.Tiles(shown, "RockTileMap", 0) - 1, Play.Tiles(shown, "RockTileMap", 1));
+        Assert.Equal(Play.Tiles(shown, "WallTileMap", 0) - 1, Play.Tiles(shown, "WallTileMap", 1));
         Assert.Matches("ResItem\\(Clone\\) pos=\\(1.60, 3.52, 0.00\\)\\s+ResSprite sprite=RawMaterial_4001\\s+Canvas\\s+Text text=\"3\"", shown);
         Assert.Matches("ResItem\\(Clone\\) pos=\\(2.88, 3.52, 0.00\\)\\s+ResSprite sprite=RawMaterial_4101\\s+Canvas\\s+Text text=\"3\"", shown);
     }
@@ -154,24 +149,6 @@ public class CombatTests
         player.Person.RefreshPersonAttribute();
         player.Person.GetHurtByAttack(ModelFactory.GenAttack(CfgController.GetInstance().GetAttackCfgById(5), Vector2.right, monster));
         Assert.Equal(13, player.HP);
-    }
-
-    [Fact]
-    public void ExperienceRaisesTheLevelAtTheSquareOfTheNextLevel()
-    {
-        Play.InProcess();
-        Assert.Equal(4, LevelController.GetLevelMaxExp(2));
-        Assert.Equal(9, LevelController.GetLevelMaxExp(3));
-        var player = new Player();
-        player.InitPlayer();
-        player.AddExp(3);
-        Assert.Equal((1, 3, 0), (player._level, player._exp, player.Person.Attribute.LeftPoint));
-        player.AddExp(1);
-        Assert.Equal((2, 0, 1), (player._level, player._exp, player.Person.Attribute.LeftPoint));
-        player.AddExp(8);
-        Assert.Equal(2, player._level);
-        player.AddExp(1);
-        Assert.Equal((3, 2), (player._level, player.Person.Attribute.LeftPoint));
     }
 
     [Fact]

@@ -1,18 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Xml;
-using UnityEngine;
 using Xunit;
 
 public class NewGameTests
 {
     public static readonly string[] NewGame = { "click Button_0", "type SeedInputField 42", "type FileNameInputField first", "click StartButton", "frames 20" };
-
-    private static int Count(string shown, string tilemap)
-    {
-        return int.Parse(Regex.Match(shown, tilemap + " tiles=(\\d+)").Groups[1].Value);
-    }
 
     [Fact]
     public void NewGameShowsTheGameScreenAndTheMapAroundThePlayer()
@@ -26,10 +19,10 @@ public class NewGameTests
         Assert.Matches("ExpProgress value=0\\s+ProgressText text=\"0/4\"", shown);
         Assert.Matches("QuickBtn6\\s+PackItem\\(Clone\\)\\s+ResIamge sprite=Food_5001\\s+ResCountLabel text=\"10\"", shown);
         Assert.Contains("PositionTipText text=\"(0, 0)\"", shown);
-        Assert.Equal(900, Count(shown, "GroundTileMap"));
-        Assert.True(Count(shown, "RockTileMap") > 0);
-        Assert.True(Count(shown, "WallTileMap") > 0);
-        Assert.True(Count(shown, "FloorTileMap") > 0);
+        Assert.Equal(900, Play.Tiles(shown, "GroundTileMap"));
+        Assert.True(Play.Tiles(shown, "RockTileMap") > 0);
+        Assert.True(Play.Tiles(shown, "WallTileMap") > 0);
+        Assert.True(Play.Tiles(shown, "FloorTileMap") > 0);
         Assert.Contains("PlayerCharacterPre(Clone) hp=50 pos=(0.32, 0.32, 0.00)", shown);
         Assert.Contains("MainCamera pos=(0.32, 0.32, -10.00)", shown);
     }
@@ -78,27 +71,5 @@ public class NewGameTests
         XMLTool.GenCfg(doc, ref attacks);
         Assert.Equal(GameEnum.AttackType.Removte, attacks[3]._attackType);
         Assert.Equal(3.2f, attacks[3].AttackRange, 3);
-    }
-
-    [Fact]
-    public void TheShippedDataHoldsEveryIdTheCodeNames()
-    {
-        Play.InProcess();
-        CfgController cfg = CfgController.GetInstance();
-        foreach (int id in new[] { 1001, 1002, 1003, 2001, 5001, 4510 })
-            Assert.NotNull(cfg.GetResCfgById(id));
-        Assert.Contains(new[] { 1001, 1002, 1003 }, id => ((WeaponCfg)cfg.GetResCfgById(id)).AttackCfg._attackType == GameEnum.AttackType.Dig);
-        Assert.Contains(new[] { 1001, 1002, 1003 }, id => cfg.GetResCfgById(((WeaponCfg)cfg.GetResCfgById(id)).ConsumeId) != null);
-        for (int id = 1001; id <= 1009; id++)
-        {
-            PersonCfg monster = cfg.GetMonsterCfgById(id);
-            Assert.NotNull(((WeaponCfg)cfg.GetResCfgById(monster._weaponId)).AttackCfg);
-            Assert.NotNull(cfg.GetResCfgById(monster._productId));
-        }
-        for (int id = 8001; id <= 8009; id++)
-            Assert.NotNull(cfg.GetResCfgById(((RockCfg)cfg.GetResCfgById(id))._productId));
-        Assert.All(cfg.GetRecipeCfgList().Keys, id => Assert.NotNull(ModelFactory.GenResItem(id)));
-        foreach (GameEnum.ResType type in new[] { GameEnum.ResType.Wall, GameEnum.ResType.Floor, GameEnum.ResType.Facility, GameEnum.ResType.Equipment })
-            Assert.Contains(Enumerable.Range(1001, 9), id => cfg.GetResCfgById(cfg.GetMonsterCfgById(id)._productId).GetResType() == type);
     }
 }

@@ -61,6 +61,19 @@ public static class Play
 
     public static UnityEngine.GameObject Find(string name) { return _session.Find(name); }
 
+    /// <summary>The tile count that the nth `show` of TILEMAP printed.</summary>
+    public static int Tiles(string shown, string tilemap, int nth = 0)
+    {
+        return int.Parse(System.Text.RegularExpressions.Regex.Matches(shown, tilemap + " tiles=(\\d+)")[nth].Groups[1].Value);
+    }
+
+    /// <summary>The world x that the nth `show` of the object NAME printed.</summary>
+    public static float X(string shown, string name, int nth = 0)
+    {
+        return float.Parse(System.Text.RegularExpressions.Regex.Matches(shown, System.Text.RegularExpressions.Regex.Escape(name) + "[^\\n]* pos=\\((-?[\\d.]+),")[nth].Groups[1].Value,
+            System.Globalization.CultureInfo.InvariantCulture);
+    }
+
     /// <summary>Runs frames until the condition holds, at most maxFrames; false if it never did.</summary>
     public static bool Until(System.Func<bool> condition, int maxFrames)
     {

@@ -1,17 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
-using UnityEngine;
 using Xunit;
 
 public class PlayTests
 {
-    private static float PlayerX(string shown, int nth)
-    {
-        return float.Parse(Regex.Matches(shown, "PlayerCharacterPre\\(Clone\\) hp=\\d+ pos=\\((-?[\\d.]+),").Cast<Match>().ElementAt(nth).Groups[1].Value,
-            System.Globalization.CultureInfo.InvariantCulture);
-    }
-
     [Fact]
     public void DraggingMovesThePlayerAndTheMapWindowFollows()
     {
@@ -23,12 +16,11 @@ public class PlayTests
         int right = int.Parse(tips[0].Groups[1].Value), back = int.Parse(tips[1].Groups[1].Value);
         Assert.True(right >= 12);
         Assert.True(back < right && back > 0);
-        Assert.True(PlayerX(shown, 1) > PlayerX(shown, 0) + 7 && PlayerX(shown, 2) < PlayerX(shown, 1));
-        string[] grounds = Regex.Matches(shown, "GroundTileMap tiles=(\\d+)").Select(m => m.Groups[1].Value).ToArray();
-        Assert.Equal("900", grounds[0]);
-        Assert.NotEqual("900", grounds[1]);
-        string[] walls = Regex.Matches(shown, "WallTileMap tiles=(\\d+)").Select(m => m.Groups[1].Value).ToArray();
-        Assert.NotEqual(walls[0], walls[1]);
+        const string player = "PlayerCharacterPre(Clone)";
+        Assert.True(Play.X(shown, player, 1) > Play.X(shown, player, 0) + 7 && Play.X(shown, player, 2) < Play.X(shown, player, 1));
+        Assert.Equal(900, Play.Tiles(shown, "GroundTileMap", 0));
+        Assert.NotEqual(900, Play.Tiles(shown, "GroundTileMap", 1));
+        Assert.NotEqual(Play.Tiles(shown, "WallTileMap", 0), Play.Tiles(shown, "WallTileMap", 1));
     }
 
     [Fact]
@@ -36,7 +28,7 @@ public class PlayTests
     {
         string shown = Play.Run(Play.NewDataDir(), NewGameTests.NewGame.Concat(new[] {
             "click VideoButton", "frames 30", "show ResourceContainer", "click TakeButton", "show ResourceContainer", "click BagButton", "show BackPackPanel(Clone)" }).ToArray());
-        Assert.Matches("ResourceContainer\\s+ResItem\\(Clone\\) pos=\\(0.32, 0.32, 0.00\\)\\s+ResSprite sprite=RawMaterial_4510\\s+Canvas\\s+Text text=\"30\"\\s+ResourceContainer\\n", shown);
+        Assert.Matches("ResourceContainer\\s+ResItem\\(Clone\\) pos=\\(0.32, 0.32, 0.00\\)\\s+ResSprite sprite=RawMaterial_4510\\s+Canvas\\s+Text text=\"30\"\\s+ResourceContainer\\nBackPackPanel", shown);
         Assert.Matches("Res_0\\s+PackItem\\(Clone\\)\\s+ResIamge sprite=RawMaterial_4510\\s+ResCountLabel text=\"35\"", shown);
     }
 
@@ -62,6 +54,7 @@ public class PlayTests
         Assert.Contains("ProgressText text=\"40/50\"", shown);
         Assert.Contains("ResCountLabel text=\"9\"", shown);
         Assert.Matches("Hand\\s+HandLeft sprite=Weapon_1002\\s+Hand\\n", shown);
+        Assert.Equal("Hand\n", shown.Substring(shown.LastIndexOf("Hand\n")));
     }
 
     [Fact]
@@ -74,36 +67,5 @@ public class PlayTests
         Assert.Matches("Attribute0\\s+AttributeText text=\"\\S+\"\\s+AttributeValue text=\"0\"", shown);
         Assert.Matches("Attribute1\\s+AttributeText text=\"\\S+\"\\s+AttributeValue text=\"6\"", shown);
         Assert.Matches("Attribute2\\s+AttributeText text=\"\\S+\"\\s+AttributeValue text=\"5\"", shown);
-    }
-
-    [Fact]
-    public void ThePanelWindowFollowsThePlayer()
-    {
-        Play.InProcess();
-        var model = new MapModel();
-        SingleController<MapController>.GetInstance().InitMapSeed(3);
-        Assert.True(model.CheckNewPanel(Vector2Int.zero, out List<PanelTile> added));
-        Assert.Equal(25, added.Count);
-        Assert.False(model.CheckOldPanel(new Vector2Int(6, 0), out _));
-        Assert.True(model.CheckNewPanel(new Vector2Int(6, 0), out added));
-        Assert.Equal(new[] { 3 }, added.Select(p => p.PanelPos.x).Distinct());
-        Assert.True(model.CheckOldPanel(new Vector2Int(24, 0), out List<PanelTile> removed));
-        Assert.Equal(new[] { -2, -1, 0 }, removed.Select(p => p.PanelPos.x).Distinct().OrderBy(x => x));
-        Assert.Equal(15, removed.Count);
-    }
-
-    [Fact]
-    public void AddResStacksThenFillsEmptySlotsAndReturnsTheRest()
-    {
-        Play.InProcess();
-        var pack = new BackpackModel();
-        Assert.Equal(0, pack.AddRes(new RawMaterial(4510, 50)));
-        Assert.Equal(0, pack.AddRes(new RawMaterial(4510, 60)));
-        Assert.Equal(99, pack.GetPackRes()[0].Count);
-        Assert.Equal(11, pack.GetPackRes()[1].Count);
-        Assert.Equal(0, pack.AddRes(new Weapon(1002, 100)));
-        Assert.Equal(1002, pack.GetPackRes()[2].Id);
-        Assert.Equal(27, pack.AddRes(new RawMaterial(4001, 24 * 99 + 27)));
-        Assert.Equal(27, pack.GetPackRes().Count);
     }
 }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-
 public static class EventController
 {
     public static Dictionary<string,List<NormalEventHandler>> _normalEventDic = new Dictionary<string,List<NormalEventHandler>>();
