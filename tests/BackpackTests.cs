@@ -6,7 +6,7 @@ using Xunit;
 
 public class BackpackTests
 {
-    private const string Pack = "BackPackPanel(Clone)/", Equip = "EquipPanel(Clone)/", Craft = "CraftPanel(Clone)/";
+    private const string Pack = "BackPackPanel(Clone)/", Quick = "QuickPanel(Clone)/", Equip = "EquipPanel(Clone)/", Craft = "CraftPanel(Clone)/";
 
     private static string[] Move(string from, string to)
     {
@@ -23,16 +23,16 @@ public class BackpackTests
     public void ItemsMoveSwapAndDropOutsideTheLayer()
     {
         string data = Play.NewDataDir();
-        Play.WriteSave(data, "bag", 50, 0, new[] { Play.Item(0, 0, 4001, 5), Play.Item(0, 4, 4510, 2) });
+        Play.WriteSave(data, "bag", 50, 0, new[] { Play.Item(0, 0, 4001, 5), Play.Item(0, 4, 4510, 2), Play.Item(1, 0, 1001, 1, 100) });
         string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "click BagButton" })
-            .Concat(Move(Pack + "Res_4", Pack + "Res_10")).Concat(new[] { "show BackPackPanel(Clone)" })
+            .Concat(Move(Pack + "Res_4", Pack + "Res_10")).Concat(Move(Quick + "Res_0", Pack + "Res_13")).Concat(new[] { "show BackPackPanel(Clone)" })
             .Concat(Move(Pack + "Res_10", Pack + "Res_0")).Concat(new[] { "show BackPackPanel(Clone)" })
             .Concat(new[] { "press " + Pack + "Res_10", "release BackPackPanel(Clone) 40 40", "show BackPackPanel(Clone)", "show ResourceContainer",
                 "click CloseBtn", "click MenuButton", "click Button_1" }).ToArray());
         string[] views = shown.Split("BackPackPanel(Clone)\n").Skip(1).ToArray();
-        Assert.Equal(new Dictionary<string, string> { ["Res_0"] = "RawMaterial_4001", ["Res_10"] = "RawMaterial_4510" }, Slots(views[0]));
-        Assert.Equal(new Dictionary<string, string> { ["Res_0"] = "RawMaterial_4510", ["Res_10"] = "RawMaterial_4001" }, Slots(views[1]));
-        Assert.Equal(new Dictionary<string, string> { ["Res_0"] = "RawMaterial_4510" }, Slots(views[2]));
+        Assert.Equal(new Dictionary<string, string> { ["Res_0"] = "RawMaterial_4001", ["Res_10"] = "RawMaterial_4510", ["Res_13"] = "Weapon_1001" }, Slots(views[0]));
+        Assert.Equal(new Dictionary<string, string> { ["Res_0"] = "RawMaterial_4510", ["Res_10"] = "RawMaterial_4001", ["Res_13"] = "Weapon_1001" }, Slots(views[1]));
+        Assert.Equal(new Dictionary<string, string> { ["Res_0"] = "RawMaterial_4510", ["Res_13"] = "Weapon_1001" }, Slots(views[2]));
         Assert.Matches("ResItem\\(Clone\\) pos=\\(0.32, 0.32, 0.00\\)\\s+ResSprite sprite=RawMaterial_4001\\s+Canvas\\s+Text text=\"5\"", views[2]);
         string[] saved = File.ReadAllLines(Path.Combine(data, "Archives", "bag.save"));
         Assert.Contains(Play.Item(0, 0, 4510, 2), saved);
