@@ -118,8 +118,9 @@ public class CombatTests
         string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "show RockTileMap", "show WallTileMap", "click QuickBtn0",
             "press ShootDragPanel 600 360", "drag ShootDragPanel 450 360", "release ShootDragPanel 450 360", "frames 6", "touch DigPre(Clone) RockTileMap", "frames 40",
             "press ShootDragPanel 600 360", "drag ShootDragPanel 800 360", "release ShootDragPanel 800 360", "frames 6", "touch DigPre(Clone) WallTileMap", "frames 40",
-            "show RockTileMap", "show WallTileMap", "show ResourceContainer" }).ToArray());
+            "show RockTileMap", "show WallTileMap", "show ResourceContainer", "click MenuButton", "click Button_1" }).ToArray());
         Assert.Equal(Play.Tiles(shown, "RockTileMap", 0) - 1, Play.Tiles(shown, "RockTileMap", 1));
+        Assert.Equal(Play.Tiles(shown, "RockTileMap", 1), Play.Tiles(Play.Run(data, Play.LoadFirstSave.Concat(new[] { "show RockTileMap" }).ToArray()), "RockTileMap"));
         Assert.Equal(Play.Tiles(shown, "WallTileMap", 0) - 1, Play.Tiles(shown, "WallTileMap", 1));
         Assert.Matches("ResItem\\(Clone\\) pos=\\(1.60, 3.52, 0.00\\)\\s+ResSprite sprite=RawMaterial_4001\\s+Canvas\\s+Text text=\"3\"", shown);
         Assert.Matches("ResItem\\(Clone\\) pos=\\(2.88, 3.52, 0.00\\)\\s+ResSprite sprite=RawMaterial_4101\\s+Canvas\\s+Text text=\"3\"", shown);

@@ -175,6 +175,10 @@ public class MapTile {
             archiveItems.Add(GenArchiveWall());
             isArchive = true;
         }
+        if (!Rock.IsSame(_rk, _seedRock)) {
+            archiveItems.Add(_rk == null ? new ArchiveRock(_p, -1, -1) : new ArchiveRock(_p, _rk._i, _rk._h));
+            isArchive = true;
+        }
         if (_ft!=null) {
             ArchiveFacility archiveFacility = GenArchiveFacility();
             archiveItems.Add(archiveFacility);

@@ -39,6 +39,10 @@ public static class ArchiveTool{
                     ArchiveWall archiveWall = JsonUtility.FromJson<ArchiveWall>(item);
                     SingleController<MapController>.GetInstance().GetModel().AddArchiveWall(archiveWall);
                     break;
+                case GameEnum.GameArchiveType.Rock:
+                    ArchiveRock archiveRock = JsonUtility.FromJson<ArchiveRock>(item);
+                    SingleController<MapController>.GetInstance().GetModel().AddArchiveRock(archiveRock);
+                    break;
                 case GameEnum.GameArchiveType.PackRes:
                     ArchivePackRes archivePackRes = JsonUtility.FromJson<ArchivePackRes>(item);
                     SingleController<BackpackController>.GetInstance().GetModel().AddArchivePackRes(archivePackRes);
