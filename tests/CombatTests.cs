@@ -172,6 +172,8 @@ public class CombatTests
             }
             Assert.True(Vector2.Distance(MapTool.GetViewPosByTileVector(last), MapTool.GetViewPosByTileVector(new Vector2Int(7, 1))) <= 0.7f);
             Assert.Null(new CalcRoadData(GameEnum.MonsterMoveType.AttackMove, new Vector2Int(7, 7), new Vector2Int(40, 40), 0.7f).GenRoadList());
+            // in the open, a straight step costs less than a diagonal one
+            Assert.Equal(new[] { new Vector2Int(1, 0), new Vector2Int(2, 0) }, new CalcRoadData(GameEnum.MonsterMoveType.AttackMove, Vector2Int.zero, new Vector2Int(2, 0), 0.1f).GenRoadList());
         }
         finally { map.Clear(); }
     }

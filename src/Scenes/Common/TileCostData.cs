@@ -23,15 +23,19 @@ public class TileCostData {
         get { return _preTile; }
         set { _preTile = value; }
     }
+    public int RoadCostG {
+        get { return _roadCostG; }
+    }
     /// <summary>
     /// 是否刷新成功
     /// </summary>
     /// <param name="preTile"></param>
+    /// <param name="preRoadCostG">到达前一个格子的路径代价</param>
     /// <returns></returns>
-    public bool RefreshTileCost(Vector2Int preTile, bool isForce = false) {
+    public bool RefreshTileCost(Vector2Int preTile, int preRoadCostG, bool isForce = false) {
         MapModel mapModel = SingleController<MapController>.GetInstance().GetModel();
         if (mapModel.CanWalk(_curTile, preTile)) {
-            int roadCostG = CalcRoadCost_G(preTile);
+            int roadCostG = CalcRoadCost_G(preTile, preRoadCostG);
             int roadCostH = CalcRoadCost_H(preTile);
             // 如果强制刷新，或者 g 代价更小
             if (isForce || (!isForce && roadCostG < this._roadCostG)) {
@@ -44,14 +48,14 @@ public class TileCostData {
         }
         return false;
     }
-    public int CalcRoadCost_G(Vector2Int nextTileVector) {
+    public int CalcRoadCost_G(Vector2Int nextTileVector, int preRoadCostG) {
         // 横向或纵向的情况
         if (MapTool.GetDistanceByXY(this._curTile, nextTileVector) == 1) {
             MapTile curMapTile = SingleController<MapController>.GetInstance().GetModel().GetMapTileByLocation(this._curTile.x, this._curTile.y);
             if (curMapTile == null) {
                 return int.MaxValue;
             }
-            return this._roadCostG + this._roadCostG * 10 + curMapTile.RoadCost * 10;
+            return preRoadCostG + curMapTile.RoadCost * 10;
         }
         // 对角线的情况
         else if (MapTool.GetDistanceByXY(this._curTile, nextTileVector) == 2) {
@@ -59,7 +63,7 @@ public class TileCostData {
             if (curMapTile == null) {
                 return int.MaxValue;
             }
-            return this._roadCostG + this._roadCostG * 14 + curMapTile.RoadCost * 14;
+            return preRoadCostG + curMapTile.RoadCost * 14;
         }
         return int.MaxValue;
     }

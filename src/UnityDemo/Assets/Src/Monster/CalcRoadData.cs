@@ -113,14 +113,14 @@ public class CalcRoadData
                         if (!nextQueue.Contains(checkVector))
                         {
                             TileCostData tileCostData = new TileCostData(checkVector); // 新的
-                            if (tileCostData.RefreshTileCost(curTileVector, true)) //可移动
+                            if (tileCostData.RefreshTileCost(curTileVector, tileCostListData[curTileVector].RoadCostG, true)) //可移动
                             {
                                 tileCostListData.Add(checkVector, tileCostData);
                             }
                         }
                         else if(tileCostListData.ContainsKey(checkVector))
                         {
-                            tileCostListData[checkVector].RefreshTileCost(curTileVector, false); // 具体更新方案
+                            tileCostListData[checkVector].RefreshTileCost(curTileVector, tileCostListData[curTileVector].RoadCostG, false); // 具体更新方案
                         }
                     }
 
