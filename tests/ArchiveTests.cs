@@ -20,8 +20,12 @@ public class ArchiveTests
         Assert.Contains("{\"_t\":3,\"_pt\":1,\"_pi\":6,\"_i\":5001,\"_h\":1,\"_c\":9}", lines);
         Assert.True(File.Exists(Path.Combine(data, "Archives", "second.save")));
         Assert.DoesNotContain("ArchiveInputPanel", shown);
+        Assert.Matches("Button_2\\s+Text text=\"另存为\"", shown);
         Assert.Contains("BeginMenuLayer(Clone)", shown);
         Assert.DoesNotContain("GameMainLayer", shown);
+        var person = new TestPerson("p1"); // a person with no action and no tile yet is saved too
+        person.InitForArchive();
+        Assert.Contains("\"_curTileInt\":0", UnityEngine.JsonUtility.ToJson(person));
     }
 
     [Fact]

@@ -28,7 +28,7 @@ public class GameQuitPanel : BasePopView
         var saveAsBtnTrans = _panel.transform.Find ("Button_2");
 		saveAsBtnTrans.GetComponent<Button> ().onClick.AddListener (SaveGameAs);
         Text saveAsText = _panel.transform.Find("Button_2/Text").GetComponent<Text>();
-        saveAsText.text = LocalizationTool.GetInstance().GetStringByKey(LocalizationKey.Resume);
+        saveAsText.text = LocalizationTool.GetInstance().GetStringByKey(LocalizationKey.SaveAs);
 
         var quitBtnTrans = _panel.transform.Find ("Button_3");
 		quitBtnTrans.GetComponent<Button> ().onClick.AddListener (QuitGame);

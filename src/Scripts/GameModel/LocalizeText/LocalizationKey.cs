@@ -18,6 +18,7 @@ public static class LocalizationKey
     public static string Menu = "Menu";
     public static string Resume = "Resume";
     public static string Save = "Save";
+    public static string SaveAs = "SaveAs";
     //技能
     public static string GiftPoint = "GiftPoint";
     public static string Strength = "Strength";

@@ -265,6 +265,7 @@ public class AIPerson : BasePerson
     }
     public void StartCalcRoad(GameEnum.MonsterMoveType moveType,Vector2Int monsterPos, Vector2Int playerPos)
     {
+        SetCalcPhase(GameEnum.MonsterCalcPhase.Calcing); // 先进入计算中，线程算完后设置的 End 不会被覆盖
         if (_clacRoadData == null)
         {
             // 喊出xy偏移量0.1对于低边界的 怪可以往前倾一截 0.9
@@ -301,7 +302,6 @@ public class AIPerson : BasePerson
             }
         }
         Debug.Log("线程开始计算路径");
-        SetCalcPhase(GameEnum.MonsterCalcPhase.Calcing);
     }
     public GameEnum.MonsterMovePhase GetMovePhase()
     {

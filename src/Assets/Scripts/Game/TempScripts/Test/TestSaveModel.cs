@@ -53,8 +53,8 @@ public class TestPerson : TestItem
     {
         base.InitForArchive();
 
-        _curActionInt = _curAction.GetHashCode();
-        _curTileInt = _curTile.GetHashCode();
+        _curActionInt = _curAction == null ? 0 : _curAction.GetHashCode();
+        _curTileInt = _curTile == null ? 0 : _curTile.GetHashCode();
 
     }
 

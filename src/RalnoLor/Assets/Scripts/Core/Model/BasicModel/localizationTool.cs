@@ -56,6 +56,7 @@ public class LocalizationTool
             [LocalizationKey.Menu] = "Menu",
             [LocalizationKey.Resume] = "Resume",
             [LocalizationKey.Save] = "Save",
+            [LocalizationKey.SaveAs] = "Save As",
 
             [LocalizationKey.GiftPoint] = "GiftPoint",
             [LocalizationKey.Strength] = "Strength",
@@ -90,6 +91,7 @@ public class LocalizationTool
             [LocalizationKey.Menu] = "菜单",
             [LocalizationKey.Resume] = "继续",
             [LocalizationKey.Save] = "保存",
+            [LocalizationKey.SaveAs] = "另存为",
 
             [LocalizationKey.GiftPoint] = "天赋点",
             [LocalizationKey.Strength] = "力量",
