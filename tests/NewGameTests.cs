@@ -51,6 +51,9 @@ public class NewGameTests
         Assert.Equal(1010, MapTool.GenTileValue(4, 5));
         Assert.Equal(1001, MapTool.GenTileValue(-5, -5));
         Assert.Equal(1002, MapTool.GenTileValue(0, 0));
+        // ten tiles a water cell, on both sides of zero
+        Assert.Equal(new UnityEngine.Vector3Int(-1, -1, 0), MapTool.GetWaterLocation(new UnityEngine.Vector3Int(-1, -10, 0)));
+        Assert.Equal(new UnityEngine.Vector3Int(-2, 0, 0), MapTool.GetWaterLocation(new UnityEngine.Vector3Int(-11, 9, 0)));
     }
 
     [Fact]

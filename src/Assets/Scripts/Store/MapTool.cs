@@ -159,7 +159,7 @@ public class MapTool
         int tileLevel = GenTileLevel(x, y);
         int tileRock = GenTileRock(x, y);
         int tileWall = GenTileWall(x, y);
-        int tileFloor = GenTileWall(x, y);
+        int tileFloor = GenTileFloor(x, y);
         return tileLevel * 1000 + tileRock * 100 + tileWall * 10 + tileFloor;
     }
     
@@ -243,7 +243,7 @@ public class MapTool
      */
     public static Vector3Int GetWaterLocation(Vector3Int tileLocation)
     {
-        return new Vector3Int(tileLocation.x / 10, tileLocation.y / 10, 0);
+        return new Vector3Int(Mathf.FloorToInt(tileLocation.x / 10f), Mathf.FloorToInt(tileLocation.y / 10f), 0);
     }
 
     /**
