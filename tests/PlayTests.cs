@@ -24,6 +24,17 @@ public class PlayTests
     }
 
     [Fact]
+    public void AFacilityLeavesTheMapWithItsPanel()
+    {
+        string data = Play.NewDataDir();
+        Play.WriteSave(data, "far", 50, 0, new[] { "{\"_t\":4,\"_p\":{\"x\":-12,\"y\":0},\"_i\":9001,\"_h\":100,\"_ct\":[]}" });
+        string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "show FacilityTileMap", "press MoveDragPanel 800 360", "frames 300", "release MoveDragPanel 800 360",
+            "frames 5", "show FacilityTileMap" }).ToArray());
+        Assert.Equal(1, Play.Tiles(shown, "FacilityTileMap", 0));
+        Assert.Equal(0, Play.Tiles(shown, "FacilityTileMap", 1));
+    }
+
+    [Fact]
     public void TheVideoRewardLiesOnTheTileOnceAndTakeMovesItIntoTheBackpack()
     {
         string shown = Play.Run(Play.NewDataDir(), NewGameTests.NewGame.Concat(new[] {

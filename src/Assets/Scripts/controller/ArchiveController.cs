@@ -42,6 +42,8 @@ public class ArchiveController {
 
     public void DeleteAllArchive() {
         ArchiveTool.DeleteAllArchiveFile();
+        InitArchiveData();
+        EventController.TriggerEvent(EventName.RefreshArchiveInfo);
     }
 
     public void SaveGame() {

@@ -29,6 +29,7 @@ public class GameMapGrid
     Dictionary<Vector2Int, ResItemCtrl> _rawMaterialDic = new Dictionary<Vector2Int, ResItemCtrl>();
     bool[] shadowArray;
     bool[] rockArray;
+    bool _isEditError;
     Dictionary<AIPerson, AIPersonCtrl> _aiPersonDic = new Dictionary<AIPerson, AIPersonCtrl>();
     List<AIPersonCtrl> _aiPersonList = new List<AIPersonCtrl>();
     public GameMapGrid()
@@ -121,12 +122,12 @@ public class GameMapGrid
         {
             //向上
             MapTile topMapTile = SingleController<MapController>.GetInstance().GetModel().GetMapTileByLocation(x, startTilePos.y - 1);
-            if (topMapTile != null && topMapTile.Wall != null)
+            if (topMapTile != null && topMapTile.Rock != null)
             {
                 RefreshRock(topMapTile);
             }
             MapTile bottomMapTile = SingleController<MapController>.GetInstance().GetModel().GetMapTileByLocation(x, endTilePos.y + 1);
-            if (bottomMapTile != null && bottomMapTile.Wall != null)
+            if (bottomMapTile != null && bottomMapTile.Rock != null)
             {
                 RefreshRock(bottomMapTile);
             }
@@ -134,12 +135,12 @@ public class GameMapGrid
         for (int y = startTilePos.y - 1; y <= endTilePos.y + 1; y++)
         {
             MapTile leftMapTile = SingleController<MapController>.GetInstance().GetModel().GetMapTileByLocation(startTilePos.x - 1, y);
-            if (leftMapTile != null && leftMapTile.Wall != null)
+            if (leftMapTile != null && leftMapTile.Rock != null)
             {
                 RefreshRock(leftMapTile);
             }
             MapTile rightMapTile = SingleController<MapController>.GetInstance().GetModel().GetMapTileByLocation(endTilePos.x + 1, y);
-            if (rightMapTile != null && rightMapTile.Wall != null)
+            if (rightMapTile != null && rightMapTile.Rock != null)
             {
                 RefreshRock(rightMapTile);
             }
@@ -265,6 +266,7 @@ public class GameMapGrid
         _wallTileMap.SetTile(mapTile.TilePos, null);
         _rockTileMap.SetTile(mapTile.TilePos, null);
         _rockSymbolTileMap.SetTile(mapTile.TilePos, null);
+        _facilityTileMap.SetTile(mapTile.TilePos, null);
         _debugTileMap.SetTile(mapTile.TilePos, null);
     }
 
@@ -489,6 +491,7 @@ public class GameMapGrid
 
         StringBuilder bind = new StringBuilder(8);
 
+        isNeedShadow = false;
         int index = 0;
         for (int y = maxY; y >= minY; y--)
         {
@@ -542,7 +545,6 @@ public class GameMapGrid
                 bind.Append('0');
             }
         }
-        isNeedShadow = true;
         return bind.ToString();
     }
     public void RefreshRes(MapTile mapTile)
@@ -750,9 +752,10 @@ public class GameMapGrid
     public void ShowEdit(Vector2Int vector)
     {
         Vector3Int pos3 = new Vector3Int(vector.x, vector.y, 0);
-        if (!_editTileMap.HasTile(pos3))
+        if (!_editTileMap.HasTile(pos3) || _isEditError)
         {
             HideEdit();
+            _isEditError = false;
             Sprite sprite = SpriteTool.GetEditSprite();
             Tile _tile = ScriptableObject.CreateInstance<Tile>();
             _tile.sprite = sprite;
@@ -762,9 +765,10 @@ public class GameMapGrid
     public void ShowEditError(Vector2Int vector)
     {
         Vector3Int pos3 = new Vector3Int(vector.x, vector.y, 0);
-        if (!_editTileMap.HasTile(pos3))
+        if (!_editTileMap.HasTile(pos3) || !_isEditError)
         {
             HideEdit();
+            _isEditError = true;
             Sprite sprite = SpriteTool.GetEditErrorSprite();
             Tile _tile = ScriptableObject.CreateInstance<Tile>();
             _tile.sprite = sprite;

@@ -107,6 +107,11 @@ public class TestSaveCom : MonoBehaviour
         Dictionary<int, TestItem> tempDic = new Dictionary<int, TestItem>();
 
         string archivePath = ConstString.ArchivesPath + "/TestSave.arc";
+        if (!File.Exists(archivePath))
+        {
+            Debug.LogWarning("存档不存在:" + archivePath);
+            return;
+        }
 
         string[] aa = File.ReadAllLines(archivePath);
 

@@ -118,6 +118,10 @@ public class AIBehaviour : BasePersonBehaviour
                         break;
                 }
                 MapTile tile = SingleController<MapController>.GetInstance().GetModel().GetMapTileByLocation(targetVec.x, targetVec.y);
+                if (_moveRoadList == null)
+                {
+                    _moveRoadList = new List<Vector2Int>();
+                }
                 _moveRoadList.Clear();
                 if (tile != null && tile.CanMove())
                 {
