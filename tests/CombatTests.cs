@@ -103,11 +103,12 @@ public class CombatTests
         Play.WriteSave(data, "bow", 50, 0, new[] { Play.Item(1, 3, 1003, 1, 100), Play.Item(0, 0, 4510, 2) });
         string[] shoot = { "press ShootDragPanel 600 360", "drag ShootDragPanel 450 360", "release ShootDragPanel 450 360", "frames 8", "show AttackContainer" };
         string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "click QuickBtn3" }).Concat(shoot).Concat(new[] { "frames 2", "show AttackContainer", "frames 100" })
-            .Concat(shoot).Concat(new[] { "frames 100" }).Concat(shoot).ToArray());
+            .Concat(shoot).Concat(new[] { "frames 100" }).Concat(shoot).Concat(new[] { "click BagButton", "show BackPackPanel(Clone)" }).ToArray());
         string[] shots = shown.Split("AttackContainer\n").Skip(1).ToArray();
         Assert.True(Play.X(shots[1], "BulletPre(Clone)") < Play.X(shots[0], "BulletPre(Clone)"));
         Assert.Contains("BulletPre", shots[2]);
         Assert.DoesNotContain("BulletPre", shots[3]);
+        Assert.DoesNotContain("RawMaterial_4510", shots[3]); // the last arrow's slot is emptied
     }
 
     [Fact]

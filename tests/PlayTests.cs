@@ -58,14 +58,15 @@ public class PlayTests
     public void QuickBarEatsFoodAndTakesWeaponsInAndOutOfHand()
     {
         string data = Play.NewDataDir();
-        Play.WriteSave(data, "hurt", 20, 0, new[] { Play.Item(1, 6, 5001, 10), Play.Item(1, 2, 1002, 1, 100) });
+        Play.WriteSave(data, "hurt", 20, 0, new[] { Play.Item(1, 6, 5001, 10), Play.Item(1, 2, 1002, 1, 100), Play.Item(1, 3, 1003, 1, 100), Play.Item(1, 4, 2001, 1, 100) });
         string shown = Play.Run(data, Play.LoadFirstSave.Concat(new[] { "show HpProgress", "click QuickBtn6", "show HpProgress", "show QuickBtn6",
-            "click QuickBtn2", "show Hand", "click QuickBtn2", "show Hand" }).ToArray());
+            "click QuickBtn2", "show Hand", "click QuickBtn2", "show Hand", "click QuickBtn3", "click QuickBtn4", "show Hand" }).ToArray());
         Assert.Contains("ProgressText text=\"20/50\"", shown);
         Assert.Contains("ProgressText text=\"40/50\"", shown);
         Assert.Contains("ResCountLabel text=\"9\"", shown);
-        Assert.Matches("Hand\\s+HandLeft sprite=Weapon_1002\\s+Hand\\n", shown);
-        Assert.Equal("Hand\n", shown.Substring(shown.LastIndexOf("Hand\n")));
+        // the sword in hand and out again; a shield taken up puts the two-handed bow down
+        Assert.Equal(new[] { "Hand\n  HandLeft sprite=Weapon_1002\n", "Hand\n", "Hand\n  HandRight sprite=Shield_2001\n" },
+            Regex.Matches(shown, "Hand\n(  Hand\\S+ sprite=\\S+\n)*").Select(m => m.Value));
     }
 
     [Fact]

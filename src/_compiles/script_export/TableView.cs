@@ -253,12 +253,12 @@ public class TableView : BaseView
                 maxPos = _contentTotalViewSize;
             }
 
-            _startIndex = Mathf.FloorToInt(minPos / _cellSize.y);
+            _startIndex = Mathf.FloorToInt(minPos / (_cellSize.y + _spacing));
             if (_startIndex < 0)
             {
                 _startIndex = 0;
             }
-            _endIndex = Mathf.CeilToInt(maxPos / _cellSize.y);
+            _endIndex = Mathf.CeilToInt(maxPos / (_cellSize.y + _spacing));
             if (_endIndex > _cellCount)
             {
                 _endIndex = _cellCount;
@@ -273,12 +273,12 @@ public class TableView : BaseView
             {
                 maxPos = _contentTotalViewSize;
             }
-            _startIndex = Mathf.FloorToInt(minPos / _cellSize.x);
+            _startIndex = Mathf.FloorToInt(minPos / (_cellSize.x + _spacing));
             if (_startIndex < 0)
             {
                 _startIndex = 0;
             }
-            _endIndex = Mathf.CeilToInt(maxPos / _cellSize.x);
+            _endIndex = Mathf.CeilToInt(maxPos / (_cellSize.x + _spacing));
             if (_endIndex > _cellCount)
             {
                 _endIndex = _cellCount;

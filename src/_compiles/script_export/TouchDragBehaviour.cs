@@ -113,6 +113,10 @@ public class TouchDragBehaviour : MonoBehaviour,IPointerDownHandler, IPointerUpH
                     {
                         _touhDownHandler(pointerEventData.position);
                     }
+                    if (_rockDownHandler != null)
+                    {
+                        _rockDownHandler(_deltaValue);
+                    }
                     _selectHand = _dragHand;
                     break;
                 case GameEnum.DragType.Couple:

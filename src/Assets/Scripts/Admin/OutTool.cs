@@ -57,7 +57,6 @@ public class OutTool
             _path = path;
             var options = new ShowOptions { resultCallback = HandleShowResult };
             Advertisement.Show("ArchiveAds",options);
-            Advertisement.Show(options);
         }
     }
 
@@ -69,7 +68,6 @@ public class OutTool
             _normalHandler = handler;
             var options = new ShowOptions { resultCallback = HandleShowResult };
             Advertisement.Show("ArchiveAds",options);
-            Advertisement.Show(options);
         }
     }
 

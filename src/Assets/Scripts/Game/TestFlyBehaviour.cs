@@ -57,11 +57,11 @@ public class TestFlyBehaviour :MonoBehaviour {
 
         if (Input.GetKey(KeyCode.J))
         {
-            _rb.AddTorque(_force * Time.fixedTime);
+            _rb.AddTorque(_force);
         }
         else if (Input.GetKey(KeyCode.L))
         {
-            _rb.AddTorque(-_force * Time.fixedTime);
+            _rb.AddTorque(-_force);
         }
 
         CheckForceByPosition();

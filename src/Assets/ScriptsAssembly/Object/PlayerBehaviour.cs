@@ -402,7 +402,7 @@ public class PlayerBehaviour : BasePersonBehaviour
         if (!_player.Person.IsCanMove())
         {
             _rb.velocity = Vector2.zero;
-            ShowWalkAnimation();
+            StopWalkAnimation();
             return;
         }
 

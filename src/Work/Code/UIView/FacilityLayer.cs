@@ -158,6 +158,8 @@ public class FacilityLayer : BasePopView
             if(_facility == null)
             {
                 DebugPrintController.GetInstance().ShowPrint("错误", LogType.Log);
+                SetResCtrl2IndexByType(_selectResCtrl, _selectIndex, _selectType);
+                _selectResCtrl = null;
                 return;
             }
             ResPackCtrl exceptCtrl = GetTouchUpResCtrl(vector2, _selectResCtrl);

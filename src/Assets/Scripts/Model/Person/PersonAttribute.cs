@@ -188,7 +188,7 @@ public class PersonAttribute
     private float GenMoveSpeedRate()
     {
         var speedRate = 1 + ((MaxWeight - _weight) * 1f / MaxWeight);
-        if (speedRate <= 0)
+        if (speedRate <= 0.3f)
         {
             return 0.3f;
         }
@@ -204,7 +204,7 @@ public class PersonAttribute
     private float GenAttackSpeedRate()
     {
         var speedRate = 1 + ((MaxWeight - _weight) * 1f / _a);
-        if (speedRate <= 0)
+        if (speedRate <= 0.3f)
         {
             return 0.3f;
         }

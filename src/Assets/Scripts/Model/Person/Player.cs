@@ -19,6 +19,7 @@ public class Player : ArchiveItem
     public Player(Vector2Int p) : base(GameEnum.GameArchiveType.Player)
     {
         _person = new BasePerson(p);
+        _level = 1;
         Init();
     }
 
@@ -257,6 +258,10 @@ public class Player : ArchiveItem
         }
         else if (IsRightHandRes(res))
         {
+            if (IsHoldDoubleRes())
+            {
+                CleanLeftHand();
+            }
             _person.SetRightHandRes(res);
             _rightHandIndex = index;
         }

@@ -32,7 +32,7 @@ public class TestRectToolCom : MonoBehaviour
                 rt.anchoredPosition = v;
             }   
         }
-        Vector3 temPVec3 = _mainCamera.WorldToScreenPoint(Input.mousePosition);
+        Vector3 temPVec3 = _mainCamera.ScreenToWorldPoint(Input.mousePosition);
        Debug.Log("retPos:" + temPVec3.ToString() + " _____ InputPos:" + Input.mousePosition.ToString());
     }
 }

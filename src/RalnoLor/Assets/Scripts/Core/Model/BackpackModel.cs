@@ -378,6 +378,11 @@ public class BackpackModel
                 if (item.Value.Count > 0)
                 {
                     item.Value.SetCount(item.Value.Count - 1);
+
+                    if (item.Value.Count <= 0)
+                    {
+                        _packDic.Remove(item.Key);
+                    }
                     return true;
                 }
             }
