@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GameEnum;
 using UnityEngine;
 
 public class MapModel {
@@ -41,8 +42,8 @@ public class MapModel {
     /// </summary>
     public void GenNewMap() {
         // 取下标[x,y]，生成新的Panel块
-        for (int i = -2; i <= 2; ++i) {
-            for (int j = -2; j <= 2; ++j) {
+        for (int i = -ConstValue.PanelNewWidth; i <= ConstValue.PanelNewWidth; ++i) {
+            for (int j = -ConstValue.PanelNewWidth; j <= ConstValue.PanelNewWidth; ++j) {
                 PanelTile panel = GenPanelTile(i, j);
                 _curPanelDic.Add(new Vector2Int(i, j), panel);
             }
@@ -55,8 +56,8 @@ public class MapModel {
     public void LoadArchiveMap(Vector2Int p) {
         // 取下标[x,y]，生成新的Panel块
         Vector2Int panelIndex = PanelTile.GetPanelIndexByTilePos(p.x, p.y);
-        for (int i = panelIndex.x - 2; i <= panelIndex.x + 2; ++i) {
-            for (int j = panelIndex.y - 2; j <= panelIndex.y + 2; ++j) {
+        for (int i = panelIndex.x - ConstValue.PanelNewWidth; i <= panelIndex.x + ConstValue.PanelNewWidth; ++i) {
+            for (int j = panelIndex.y - ConstValue.PanelNewWidth; j <= panelIndex.y + ConstValue.PanelNewWidth; ++j) {
                 PanelTile panel = GenPanelTile(i, j);
                 _curPanelDic.Add(new Vector2Int(i, j), panel);
             }
@@ -275,8 +276,8 @@ public class MapModel {
         List<PanelTile> newPanelList = new List<PanelTile>();
         Vector2Int tilePanel = PanelTile.GetPanelIndexByTilePos(tilePos.x, tilePos.y);
         // 取下标[x,y]，生成新的Panel块
-        for (int i = tilePanel.x - 2; i <= tilePanel.x + 2; ++i) {
-            for (int j = tilePanel.y - 2; j <= tilePanel.y + 2; ++j) {
+        for (int i = tilePanel.x - ConstValue.PanelNewWidth; i <= tilePanel.x + ConstValue.PanelNewWidth; ++i) {
+            for (int j = tilePanel.y - ConstValue.PanelNewWidth; j <= tilePanel.y + ConstValue.PanelNewWidth; ++j) {
                 Vector2Int p = new Vector2Int(i, j);
                 if (!_curPanelDic.ContainsKey(p)) {
                     if (_tempSavePanelDic.ContainsKey(p)) {
@@ -311,10 +312,10 @@ public class MapModel {
         List<PanelTile> oldPanelList = new List<PanelTile>();
         List<Vector2Int> oldPanelKeyList = new List<Vector2Int>();
         Vector2Int tilePanel = PanelTile.GetPanelIndexByTilePos(tilePos.x, tilePos.y);
-        int x1 = tilePanel.x - 3;
-        int y1 = tilePanel.y - 3;
-        int x2 = tilePanel.x + 3;
-        int y2 = tilePanel.y + 3;
+        int x1 = tilePanel.x - ConstValue.PanelOldWidth;
+        int y1 = tilePanel.y - ConstValue.PanelOldWidth;
+        int x2 = tilePanel.x + ConstValue.PanelOldWidth;
+        int y2 = tilePanel.y + ConstValue.PanelOldWidth;
         foreach (KeyValuePair<Vector2Int, PanelTile> keyValuePair in _curPanelDic) {
             Vector2Int curKey = keyValuePair.Key;
             PanelTile curPanel = keyValuePair.Value;

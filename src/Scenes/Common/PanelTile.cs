@@ -1,4 +1,5 @@
 using UnityEngine;
+using GameEnum;
 
 /// <summary>
 /// 地图Panel格子，包含6*6个格子，生成地图的基础单位
@@ -8,10 +9,10 @@ public class PanelTile {
     private Vector2Int _panelPos;
     private PanelTile(int x, int y) {
         _panelPos = new Vector2Int(x, y);
-        _tiles = new MapTile[6, 6];
+        _tiles = new MapTile[ConstValue.PanelWidth, ConstValue.PanelWidth];
         Vector2Int tilePos = GetStartTilePosByPanelPos(x, y);
-        for (int i =0;i<6;++i) {
-            for (int j =0;j<6;++j) {
+        for (int i =0;i<ConstValue.PanelWidth;++i) {
+            for (int j =0;j<ConstValue.PanelWidth;++j) {
                 _tiles[i, j] = new MapTile(tilePos.x + i, tilePos.y + j);
             }
         }
@@ -45,24 +46,24 @@ public class PanelTile {
         int tileInPanelX = worldX;
         int tileInPanelY = worldY;
         if(tileInPanelX < 0) {
-            int n = 1 - tileInPanelX / 6;
-            tileInPanelX = -((-6 * n - tileInPanelX) % 6);
+            int n = 1 - tileInPanelX / ConstValue.PanelWidth;
+            tileInPanelX = -((-ConstValue.PanelWidth * n - tileInPanelX) % ConstValue.PanelWidth);
         } else {
-            tileInPanelX %= 6;
+            tileInPanelX %= ConstValue.PanelWidth;
         }
         if (tileInPanelY < 0) {
-            int n = 1 - tileInPanelY / 6;
-            tileInPanelY = -((-6 * n - tileInPanelY) % 6);
+            int n = 1 - tileInPanelY / ConstValue.PanelWidth;
+            tileInPanelY = -((-ConstValue.PanelWidth * n - tileInPanelY) % ConstValue.PanelWidth);
         } else {
-            tileInPanelY %= 6;
+            tileInPanelY %= ConstValue.PanelWidth;
         }
         return new Vector2Int(tileInPanelX, tileInPanelY);
     }
     public bool HasInMapRange(int x, int y) {
-        if (x >= 6 || x < 0) {
+        if (x >= ConstValue.PanelWidth || x < 0) {
             return false;
         }
-        if (y >= 6 || y < 0) {
+        if (y >= ConstValue.PanelWidth || y < 0) {
             return false;
         }
         return true;
@@ -95,12 +96,12 @@ public class PanelTile {
         if (y < 0) {
             y = y - 5;
         }
-        return new Vector2Int(x / 6, y / 6);
+        return new Vector2Int(x / ConstValue.PanelWidth, y / ConstValue.PanelWidth);
     }
     public static Vector2Int GetStartTilePosByPanelPos(int x, int y) {
-        return new Vector2Int(x * 6, y * 6);
+        return new Vector2Int(x * ConstValue.PanelWidth, y * ConstValue.PanelWidth);
     }
     public static Vector2Int GetEndTilePosByPanelPos(int x, int y) {
-        return new Vector2Int((x + 1) * 6 - 1, (y + 1) * 6 - 1);
+        return new Vector2Int((x + 1) * ConstValue.PanelWidth - 1, (y + 1) * ConstValue.PanelWidth - 1);
     }
 }

@@ -22,7 +22,7 @@ public class ArchiveRes : ArchiveItem
 
     public Res GenRes()
     {
-        if(_i == -1)
+        if(_i == GameEnum.ConstValue.ArchiveEmpty)
         {
             return null;
         }

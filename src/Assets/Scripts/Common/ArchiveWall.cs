@@ -9,7 +9,7 @@ public class ArchiveWall : ArchiveItem {
         this._h = h;
     }
     public Wall GenWall() {
-        if (_i == -1) {
+        if (_i == GameEnum.ConstValue.ArchiveEmpty) {
             return null;
         }
         return new Wall(this._i, this._h, 1);

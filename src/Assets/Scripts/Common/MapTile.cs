@@ -1,11 +1,12 @@
 using System.Collections.Generic;
+using GameEnum;
 using UnityEngine;
 
 /// <summary>
 /// 地图基础格子
 /// </summary>
 public class MapTile {
-    private Vector2Int _p;
+    private Vector2Int _pos;
     private Vector3Int _tilePos;
     private int _value;
     private Floor _seedFloor;
@@ -13,21 +14,21 @@ public class MapTile {
     private Wall _seedWall;
     private Rock _seedRock;
 
-    private Floor _f;
-    private Wall _w;
-    private Rock _rk;
-    private Res _r;//自然形成的资源
-    private List<Res> _rList;//传送过来的资源
-    private Facility _ft;
+    private Floor _floor;
+    private Wall _wall;
+    private Rock _rock;
+    private Res _res;//自然形成的资源
+    private List<Res> _resList;//传送过来的资源
+    private Facility _facility;
 
     private int _speed;
     private bool _canThrough;
 
     public MapTile(int x, int y) {
-        _p = new Vector2Int(x, y);
+        _pos = new Vector2Int(x, y);
         _tilePos = new Vector3Int(x, y, 0);
         _value = MapTool.GenTileValue(x, y);
-        _rList = new List<Res>();
+        _resList = new List<Res>();
         Init();
     }
     private void Init() {
@@ -37,32 +38,32 @@ public class MapTile {
         _seedGround = Ground.GenGrounByValue(_value);
 
         // 检查是否有存档覆盖
-        ArchiveFloor archiveFloor = SingleController<MapController>.GetInstance().GetModel().GetArchiveFloor(_p);
+        ArchiveFloor archiveFloor = SingleController<MapController>.GetInstance().GetModel().GetArchiveFloor(_pos);
         if (archiveFloor != null) {
-            _f = archiveFloor.GenFloor();
+            _floor = archiveFloor.GenFloor();
         } else {
-            _f = GenFloorByValue(_value);
+            _floor = GenFloorByValue(_value);
         }
         // 检查是否有存档覆盖
-        ArchiveRock archiveRock = SingleController<MapController>.GetInstance().GetModel().GetArchiveRock(_p);
+        ArchiveRock archiveRock = SingleController<MapController>.GetInstance().GetModel().GetArchiveRock(_pos);
         if (archiveRock != null) {
-            _rk = archiveRock.GenRock();
+            _rock = archiveRock.GenRock();
         } else {
-            _rk = GenRockByValue(_value);
+            _rock = GenRockByValue(_value);
         }
         // 检查是否有存档覆盖
-        ArchiveWall archiveWall = SingleController<MapController>.GetInstance().GetModel().GetArchiveWall(_p);
+        ArchiveWall archiveWall = SingleController<MapController>.GetInstance().GetModel().GetArchiveWall(_pos);
         if (archiveWall != null) {
-            _w = archiveWall.GenWall();
+            _wall = archiveWall.GenWall();
         } else {
-            _w = GenWallByValue(_value);
+            _wall = GenWallByValue(_value);
         }
         // 检查是否有存档覆盖
-        ArchiveFacility archiveFacility = SingleController<MapController>.GetInstance().GetModel().GetArchiveFacility(_p);
+        ArchiveFacility archiveFacility = SingleController<MapController>.GetInstance().GetModel().GetArchiveFacility(_pos);
         if (archiveFacility != null) {
-            _ft = archiveFacility.GenFacility();
+            _facility = archiveFacility.GenFacility();
         } else {
-            _ft = null;
+            _facility = null;
         }
     }
     public int GetValue() {
@@ -74,60 +75,60 @@ public class MapTile {
     }
     public Vector3Int TilePos {
         get { return _tilePos; }
-        set { _tilePos = value; _p = new Vector2Int(value.x, value.y); }
+        set { _tilePos = value; _pos = new Vector2Int(value.x, value.y); }
     }
     public Vector2Int Pos {
-        get { return _p; }
+        get { return _pos; }
     }
     /// <summary>
     /// 地面接口
     /// </summary>
     public Floor Floor {
-        get { return _f; }
+        get { return _floor; }
     }
     public void SetFloor(Floor floor) {
-        _f = floor;
+        _floor = floor;
     }
 
     /// <summary>
     /// 墙壁接口
     /// </summary>
     public Wall Wall {
-        get { return _w; }
+        get { return _wall; }
     }
     public void SetWall(Wall wall) {
-        _w = wall;
+        _wall = wall;
     }
     /// <summary>
     /// 矿产接口
     /// </summary>
     public Rock Rock {
-        get { return _rk; }
+        get { return _rock; }
     }
 
     public void SetRock(Rock rock) {
-        _rk = rock;
+        _rock = rock;
     }
     /// <summary>
     /// 资源接口, 自然生成的资源
     /// </summary>
     public Res Res {
-        get { return _r; }
+        get { return _res; }
     }
     public bool SetRes(Res res) {
         if (res == null) {
-            _r = null;
+            _res = null;
             return true;
         }
-        if (_r != null) {
-            if (_r.Id == res.Id) {
-                _r.AddCount(res.Count);
+        if (_res != null) {
+            if (_res.Id == res.Id) {
+                _res.AddCount(res.Count);
                 return true;
             } else {
                 return false;
             }
         } else {
-            _r = res;
+            _res = res;
             return true;
         }
     }
@@ -135,18 +136,18 @@ public class MapTile {
     /// 传送过来的资源
     /// </summary>
     public void AddRes(Res res) {
-        foreach (Res oldRes in _rList) {
+        foreach (Res oldRes in _resList) {
             if (oldRes.Id == res.Id) {
                 oldRes.AddCount(res.Count);
                 return;
             }
         }
-        _rList.Add(res);
+        _resList.Add(res);
     }
     /// <summary>
     /// 机械接口
     /// </summary>
-    public Facility Facility { get { return _ft; } }
+    public Facility Facility { get { return _facility; } }
 
     /// <summary>
     /// 道路成本
@@ -157,7 +158,7 @@ public class MapTile {
     }
 
     public void SetFacility(Facility facility) {
-        _ft = facility;
+        _facility = facility;
     }
     /// <summary>
     /// 生成存档
@@ -166,20 +167,20 @@ public class MapTile {
     public List<ArchiveItem> GenArchiveItems() {
         bool isArchive = false;
         List<ArchiveItem> archiveItems = new List<ArchiveItem>();
-        if(!Floor.IsSame(_f, _seedFloor)) {
+        if(!Floor.IsSame(_floor, _seedFloor)) {
             // 不相同进行保存
             archiveItems.Add(GenArchiveFloor());
             isArchive = true;
         }
-        if (!Wall.IsSame(_w, _seedWall)) {
+        if (!Wall.IsSame(_wall, _seedWall)) {
             archiveItems.Add(GenArchiveWall());
             isArchive = true;
         }
-        if (!Rock.IsSame(_rk, _seedRock)) {
-            archiveItems.Add(_rk == null ? new ArchiveRock(_p, -1, -1) : new ArchiveRock(_p, _rk._i, _rk._h));
+        if (!Rock.IsSame(_rock, _seedRock)) {
+            archiveItems.Add(_rock == null ? new ArchiveRock(_pos, ConstValue.ArchiveEmpty, ConstValue.ArchiveEmpty) : new ArchiveRock(_pos, _rock._i, _rock._h));
             isArchive = true;
         }
-        if (_ft!=null) {
+        if (_facility!=null) {
             ArchiveFacility archiveFacility = GenArchiveFacility();
             archiveItems.Add(archiveFacility);
             isArchive = true;
@@ -191,24 +192,24 @@ public class MapTile {
         }
     }
     public ArchiveFloor GenArchiveFloor() {
-        if (_f == null) {
-            return new ArchiveFloor(_p, -1, -1);
+        if (_floor == null) {
+            return new ArchiveFloor(_pos, ConstValue.ArchiveEmpty, ConstValue.ArchiveEmpty);
         } else {
-            return new ArchiveFloor(_p, _f._i, _f._h);
+            return new ArchiveFloor(_pos, _floor._i, _floor._h);
         }
     }
 
     public ArchiveWall GenArchiveWall() {
-        if (_w == null) {
-            return new ArchiveWall(_p, -1, -1);
+        if (_wall == null) {
+            return new ArchiveWall(_pos, ConstValue.ArchiveEmpty, ConstValue.ArchiveEmpty);
         }
         else {
-            return new ArchiveWall(_p, _w._i, _w._h);
+            return new ArchiveWall(_pos, _wall._i, _wall._h);
         }
     }
 
     public ArchiveFacility GenArchiveFacility() {
-        return _ft.GenArchiveFacility(_p);
+        return _facility.GenArchiveFacility(_pos);
     }
 
     /// <summary>
@@ -224,19 +225,19 @@ public class MapTile {
     /// </summary>
     /// <returns></returns>
     public bool CanPutWall() {
-        return _w == null;
+        return _wall == null;
     }
 
     public bool CanPutFloor()
     {
-        return _f == null;
+        return _floor == null;
     }
     /// <summary>
     /// 检查格子能否通行
     /// </summary>
     /// <returns></returns>
     public bool CanMove() {
-        return _w == null && _ft == null && _rk == null;
+        return _wall == null && _facility == null && _rock == null;
     }
     /// <summary>
     /// 检查格子能否产生怪物

@@ -68,8 +68,8 @@ public class PersonCfg : BaseCfg {
     }
 
     public override void InitComplete() {
-        _followDistance = _followDistanceInt / 100.0f * 0.64f;
-        _eyeDistance = _eyeDistanceInt / 100.0f * 0.64f;
+        _followDistance = _followDistanceInt / 100.0f * GameEnum.ConstValue.TileWidth;
+        _eyeDistance = _eyeDistanceInt / 100.0f * GameEnum.ConstValue.TileWidth;
     }
 
     public float FollowDistance { get { return _followDistance; } }

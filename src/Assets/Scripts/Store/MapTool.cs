@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.Tilemaps;
+using GameEnum;
 
 public class MapTool
 {
@@ -27,8 +28,8 @@ public class MapTool
     public static int MyPerlinNoiseInt(int x, int y)
     {
         int seed = SingleController<MapController>.GetInstance().GetModel().SeedInfo.GetSeed();
-        float seedScatter = seed / 34.7f;
-        return (int)(Mathf.PerlinNoise((x + seedScatter) / 5, (y + seedScatter) / 5) * 10);
+        float seedScatter = seed / ConstValue.PerlinTileSeed;
+        return (int)(Mathf.PerlinNoise((x + seedScatter) / ConstValue.PerlinScale, (y + seedScatter) / ConstValue.PerlinScale) * ConstValue.PerlinTileMax);
     }
 
     /**
@@ -37,8 +38,8 @@ public class MapTool
     public static int GenTileLevelRandom(int x, int y)
     {
         int seed = SingleController<MapController>.GetInstance().GetModel().SeedInfo.GetSeed();
-        float seedScatter = seed / 123.5f;
-        int seedValue = (int)(Mathf.PerlinNoise((x + seedScatter) / 0.235f, ( y + seedScatter) / 0.235f) * 13579) % 10;
+        float seedScatter = seed / ConstValue.PerlinLevelSeed;
+        int seedValue = (int)(Mathf.PerlinNoise((x + seedScatter) / ConstValue.PreinstallRandomScale, ( y + seedScatter) / ConstValue.PreinstallRandomScale) * ConstValue.PreinstallRandomMax) % 10;
         if (seedValue <= 0)
         {
             return 0;
@@ -52,8 +53,8 @@ public class MapTool
     public static int GenTileRock(int x, int y)
     {
         int seed = SingleController<MapController>.GetInstance().GetModel().SeedInfo.GetSeed();
-        float seedScatter = seed / 7578.2f;
-        int seedValue = (int)(Mathf.PerlinNoise((x + seedScatter) / 10, (y + seedScatter) / 10) * 20);
+        float seedScatter = seed / ConstValue.PerlinRockSeed;
+        int seedValue = (int)(Mathf.PerlinNoise((x + seedScatter) / ConstValue.PerlinRockScale, (y + seedScatter) / ConstValue.PerlinRockScale) * ConstValue.PerlinRockMax);
         if (seedValue <= 0)
         {
             return 0;
@@ -88,8 +89,8 @@ public class MapTool
     public static int GenTileLevel(int x, int y)
     {
         int seed = SingleController<MapController>.GetInstance().GetModel().SeedInfo.GetSeed();
-        float seedScatter = seed / 123.5f;
-        int seedValue = (int)(Mathf.PerlinNoise((x + seedScatter) / 10, (y + seedScatter) / 10) * 10);
+        float seedScatter = seed / ConstValue.PerlinLevelSeed;
+        int seedValue = (int)(Mathf.PerlinNoise((x + seedScatter) / ConstValue.PerlinLevelScale, (y + seedScatter) / ConstValue.PerlinLevelScale) * ConstValue.PerlinLevelMax);
         if (seedValue <= 0)
         {
             return 0;
@@ -108,7 +109,7 @@ public class MapTool
     public static int GenTileLevel(int x, int y, int maxLevel)
     {
         int seed = SingleController<MapController>.GetInstance().GetModel().SeedInfo.GetSeed();
-        float seedScatter = seed / 123.5f;
+        float seedScatter = seed / ConstValue.PerlinLevelSeed;
         int seedValue = (int)(Mathf.PerlinNoise(x + seedScatter, y + seedScatter) * maxLevel);
         if (seedValue <= 0)
         {
@@ -128,8 +129,8 @@ public class MapTool
     public static int GenTileType(int x, int y)
     {
         int seed = SingleController<MapController>.GetInstance().GetModel().SeedInfo.GetSeed();
-        float seedScatter = seed / 34.7f;
-        int seedValue = (int)(Mathf.PerlinNoise((x + seedScatter) / 10, (y + seedScatter) / 10) * 10);
+        float seedScatter = seed / ConstValue.PerlinTileSeed;
+        int seedValue = (int)(Mathf.PerlinNoise((x + seedScatter) / ConstValue.PerlinTileScale, (y + seedScatter) / ConstValue.PerlinTileScale) * ConstValue.PerlinTileMax);
         if (seedValue <= 0)
         {
             return 0;
@@ -175,19 +176,19 @@ public class MapTool
             int relativeNumberY = 0;
             if (x >= 0)
             {
-                relativeNumberX = x % 20;
+                relativeNumberX = x % ConstValue.PreinstallWidth;
             } else
             {
-                relativeNumberX = 0 - x % 20;
+                relativeNumberX = 0 - x % ConstValue.PreinstallWidth;
             }
 
             if (y >= 0)
             {
-                relativeNumberY = y % 20;
+                relativeNumberY = y % ConstValue.PreinstallWidth;
             }
             else
             {
-                relativeNumberY = 0 - y % 20;
+                relativeNumberY = 0 - y % ConstValue.PreinstallWidth;
             }
 
             PreinstallItem configItem = PreinstallController.GetPreinstallByIndex(preinstallIndex);
@@ -204,11 +205,11 @@ public class MapTool
      */
     public static bool IsGenPreinstall(int x, int y)
     {
-        int localX = x / 20;
-        int localY = y / 20;
+        int localX = x / ConstValue.PreinstallWidth;
+        int localY = y / ConstValue.PreinstallWidth;
 
         int preinstallValue = GenPreinstallValue(localX, localY);
-        if (preinstallValue > 55)
+        if (preinstallValue > ConstValue.PreinstallValue)
         {
             return true;
         }
@@ -220,12 +221,12 @@ public class MapTool
      */
     public static int GenPreinstallIndex(int x, int y)
     {
-        if ((x >= -20 && x <= 20 && y >= -20 && y <= 20))
+        if ((x >= -ConstValue.PreinstallWidth && x <= ConstValue.PreinstallWidth && y >= -ConstValue.PreinstallWidth && y <= ConstValue.PreinstallWidth))
         {
             return 0; /* 默认 */
         }
-        int localX = x / 20;
-        int localY = y / 20;
+        int localX = x / ConstValue.PreinstallWidth;
+        int localY = y / ConstValue.PreinstallWidth;
 
         int seedValue = GenTileSeedValue(localX, localY);
 
@@ -309,7 +310,7 @@ public class MapTool
  */
   public static Vector2 GetViewPosByTileVector(Vector2Int vector)
   {
-    return new Vector2((vector.x + 0.5f) * 0.64f, (vector.y + 0.5f) * 0.64f);
+    return new Vector2((vector.x + 0.5f) * ConstValue.TileWidth, (vector.y + 0.5f) * ConstValue.TileWidth);
   }
 
   /**
@@ -317,7 +318,7 @@ public class MapTool
  */
   public static Vector2 GetViewPosByTileVector(Vector3Int vector)
   {
-    return new Vector2((vector.x + 0.5f) * 0.64f, (vector.y + 0.5f) * 0.64f);
+    return new Vector2((vector.x + 0.5f) * ConstValue.TileWidth, (vector.y + 0.5f) * ConstValue.TileWidth);
   }
 
   /**
@@ -327,14 +328,14 @@ public class MapTool
   {
     if (viewPos.x < 0)
     {
-      viewPos += Vector2.left * 0.64f;
+      viewPos += Vector2.left * ConstValue.TileWidth;
     }
     if (viewPos.y < 0)
     {
-      viewPos += Vector2.down * 0.64f;
+      viewPos += Vector2.down * ConstValue.TileWidth;
     }
-    int x = (int)(viewPos.x / 0.64f);
-    int y = (int)(viewPos.y / 0.64f);
+    int x = (int)(viewPos.x / ConstValue.TileWidth);
+    int y = (int)(viewPos.y / ConstValue.TileWidth);
     return new Vector2Int(x, y);
   }
 }

@@ -86,7 +86,7 @@ public static class ArchiveTool{
         List<string> gameItemsJsonString = BuildArchiveJson(gameItems);
         /* ---------------------- 创建文件夹 ---------------------- */
         CreateArchivesFolder();
-        string filePath = ConstString.ArchivesPath + "/" + archiveName+".save";
+        string filePath = ConstString.ArchivesPath + "/" + archiveName+ConstString.ArchiveFileSuffix;
         File.WriteAllLines(filePath, gameItemsJsonString.ToArray());
     }
 
@@ -114,7 +114,7 @@ public static class ArchiveTool{
         }
 
         DebugPrintController.GetInstance().ShowPrint("ArchiveTool GetArchivesInfo begin", LogType.Log);
-        FileInfo[] fileInfoArray = dirInfo.GetFiles("*.save", SearchOption.AllDirectories);
+        FileInfo[] fileInfoArray = dirInfo.GetFiles("*" + ConstString.ArchiveFileSuffix, SearchOption.AllDirectories);
         DebugPrintController.GetInstance().ShowPrint("ArchiveTool GetArchivesInfo end", LogType.Log);
 
         return fileInfoArray;

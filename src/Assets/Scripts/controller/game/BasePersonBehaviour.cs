@@ -247,7 +247,7 @@ public class BasePersonBehaviour : MonoBehaviour
     {
         if (_leftHand != null)
         {
-            _leftHand.transform.localPosition = new Vector3(-0.16f, 0f, 0f);
+            _leftHand.transform.localPosition = GameEnum.ConstValue.LeftHandPos;
             _leftHand.transform.localRotation = Quaternion.identity;
         }
     }
@@ -255,7 +255,7 @@ public class BasePersonBehaviour : MonoBehaviour
     {
         if (_rightHand != null)
         {
-            _rightHand.transform.localPosition = new Vector3(0.16f, 0f, 0f);
+            _rightHand.transform.localPosition = GameEnum.ConstValue.RightHandPos;
             _rightHand.transform.localRotation = Quaternion.identity;
         }
     }

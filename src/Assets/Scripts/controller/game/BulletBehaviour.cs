@@ -81,17 +81,17 @@ public class BulletBehaviour : MonoBehaviour
     }
     public void SetRange2Angle(float range, float angle)
     {
-        int P_num = Mathf.CeilToInt(angle / 30);
-        float Pev_angle = angle / P_num;
-        Vector2[] ev = new Vector2[P_num + 2];
-        for (int i = 0; i <= P_num; i++)
+        int segmentCount = Mathf.CeilToInt(angle / 30);
+        float segmentAngle = angle / segmentCount;
+        Vector2[] points = new Vector2[segmentCount + 2];
+        for (int i = 0; i <= segmentCount; i++)
         {
-            float A = Pev_angle * i - angle / 2;
-            float rest1 = Mathf.Sin(A * Mathf.Deg2Rad) * range; 
-            float rest2 = Mathf.Cos(A* Mathf.Deg2Rad) * range;
-            ev[i] = new Vector2(rest2, rest1); 
+            float pointAngle = segmentAngle * i - angle / 2;
+            float y = Mathf.Sin(pointAngle * Mathf.Deg2Rad) * range; 
+            float x = Mathf.Cos(pointAngle* Mathf.Deg2Rad) * range;
+            points[i] = new Vector2(x, y); 
         }
-        ev[P_num+1] = Vector2.zero;
-        _polygonCollider.points = ev;
+        points[segmentCount+1] = Vector2.zero;
+        _polygonCollider.points = points;
     }
 }

@@ -49,8 +49,7 @@ public class GameUIBehaviour : MonoBehaviour
     public Vector2Int GetTouchPosInGrid()
     {
         Vector3 position = Camera.main.ScreenToWorldPoint(Input.mousePosition);
-        Vector2Int gridPos = SingleController<MapController>.GetInstance().GetGridPosByWordPos(position);
-        return new Vector2Int(gridPos.x, gridPos.y);
+        return SingleController<MapController>.GetInstance().GetGridPosByWordPos(position);
     }
 
 

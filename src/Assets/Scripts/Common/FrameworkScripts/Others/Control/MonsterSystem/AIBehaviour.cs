@@ -427,7 +427,7 @@ public class AIBehaviour : BasePersonBehaviour
     public bool IsPlayerObstruct()
     {
         Vector2 dir = this._targetPerson.ViewPos - this._aiPerson.ViewPos;
-        Vector2 viewF = this._aiPerson.ViewPos + dir.normalized * 0.3f * 1.1f;
+        Vector2 viewF = this._aiPerson.ViewPos + dir.normalized * ConstValue.BodyRadius * 1.1f;
         float dis = Vector2.Distance(viewF, _targetPerson.ViewPos);
         RaycastHit2D hit = Physics2D.Raycast(viewF, dir, dis, _rayCastLayerMask);
         if (hit.collider == null || hit.collider.gameObject.layer == LayerMask.NameToLayer("Player"))
@@ -474,7 +474,7 @@ public class AIBehaviour : BasePersonBehaviour
             if (PlayerController.GetInstance().Player != null && this._aiPerson != null)
             {
                 float dis = Vector2.Distance(this._targetPerson.ViewPos, this._aiPerson.ViewPos);
-                return dis - 0.3f < this._aiPerson.AttackRange + ConstValue.WeaponAttackDisMin;
+                return dis - ConstValue.BodyRadius < this._aiPerson.AttackRange + ConstValue.WeaponAttackDisMin;
             }
         }
         return false;
@@ -566,7 +566,7 @@ public class AIBehaviour : BasePersonBehaviour
         if(PlayerController.GetInstance().Player.IsHoldShield())
         {
             Vector2 dir = _targetPerson.ViewPos - _aiPerson.ViewPos;
-            float dis = Vector2.Distance(this._aiPerson.ViewPos, this._targetPerson.ViewPos) - 0.3f;
+            float dis = Vector2.Distance(this._aiPerson.ViewPos, this._targetPerson.ViewPos) - ConstValue.BodyRadius;
             RaycastHit2D hit = Physics2D.Raycast(this._aiPerson.ViewPos, dir, dis, _rayCastShieldMask);
             if (hit.collider != null)
             {
@@ -590,7 +590,7 @@ public class AIBehaviour : BasePersonBehaviour
         Vector2 leftTopPos = selfPos + leftDir.normalized * (maxDis + minDis);
         Debug.Log("IsPlayerCanAttackThis Left:Dir" + leftDir.ToString());
         Vector2 verticalPos = GameMathTool.GetVerticalPoint(targetPos, selfPos, leftTopPos);
-        if (Vector2.Distance(targetPos, verticalPos) > 0.3f)
+        if (Vector2.Distance(targetPos, verticalPos) > ConstValue.BodyRadius)
         {
             DebugPrintController.GetInstance().ShowPrint("玩家的 攻击 够不着", LogType.Log);
             return false;
@@ -600,12 +600,12 @@ public class AIBehaviour : BasePersonBehaviour
             float disAB = Vector2.Distance(selfPos, leftTopPos);
             if (Vector2.Distance(verticalPos, selfPos) > disAB || Vector2.Distance(verticalPos, leftTopPos) > disAB)
             {
-                if(Vector2.Distance(targetPos, leftTopPos) < 0.3f)
+                if(Vector2.Distance(targetPos, leftTopPos) < ConstValue.BodyRadius)
                 {
                     DebugPrintController.GetInstance().ShowPrint("玩家的 攻击 能够着", LogType.Log);
                     return true;
                 }
-                else if (Vector2.Distance(targetPos, selfPos) < 0.3f)
+                else if (Vector2.Distance(targetPos, selfPos) < ConstValue.BodyRadius)
                 {
                     DebugPrintController.GetInstance().ShowPrint("玩家的 攻击 能够着", LogType.Log);
                     return true;
