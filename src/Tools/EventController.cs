@@ -123,7 +123,6 @@ public static class EventController
     {
         if(_normalEventDic.ContainsKey(eventName))
         {
-            List<NormalEventHandler> _list = _normalEventDic[eventName];
             
                 foreach(NormalEventHandler handler in _normalEventDic[eventName])
                 {
@@ -139,7 +138,6 @@ public static class EventController
     {
         if(_vector2EventDic.ContainsKey(eventName))
         {
-            List<OnVector2Handler> _list = _vector2EventDic[eventName];
             
                 foreach(OnVector2Handler handler in _vector2EventDic[eventName])
                 {
@@ -154,7 +152,6 @@ public static class EventController
     {
         if(_floatEventDic.ContainsKey(eventName))
         {
-            List<OnFloatHandler> _list = _floatEventDic[eventName];
             
                 foreach(OnFloatHandler handler in _floatEventDic[eventName])
                 {
@@ -169,7 +166,6 @@ public static class EventController
     {
         if(_intEventDic.ContainsKey(eventName))
         {
-            List<OnIntHandler> _list = _intEventDic[eventName];
             
                 foreach(OnIntHandler handler in _intEventDic[eventName])
                 {
@@ -183,7 +179,6 @@ public static class EventController
     {
        if(_resEventDic.ContainsKey(eventName))
         {
-            List<OnMapTileResHandler> _list = _resEventDic[eventName];
             
                 foreach(OnMapTileResHandler handler in _resEventDic[eventName])
                 {
@@ -197,7 +192,6 @@ public static class EventController
     {
        if(_tileEventDic.ContainsKey(eventName))
         {
-            List<OnMapTileCallBack> _list = _tileEventDic[eventName];
             
                 foreach(OnMapTileCallBack handler in _tileEventDic[eventName])
                 {
@@ -212,7 +206,6 @@ public static class EventController
     {
        if(_personsEventDic.ContainsKey(eventName))
         {
-            List<OnAIPersonCallBack> _list = _personsEventDic[eventName];
             
                 foreach(OnAIPersonCallBack handler in _personsEventDic[eventName])
                 {
@@ -227,7 +220,6 @@ public static class EventController
     {
        if(_playerEventDic.ContainsKey(eventName))
         {
-            List<OnPlayerCallBack> _list = _playerEventDic[eventName];
             
                 foreach(OnPlayerCallBack handler in _playerEventDic[eventName])
                 {

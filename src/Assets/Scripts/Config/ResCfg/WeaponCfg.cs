@@ -56,7 +56,7 @@ public class WeaponCfg : ResCfg {
     }
 
     public override void InitComplete() {
-        _attackCd = _attackCdInt / (100.0f);
+        _attackCd = _attackCdInt / GameEnum.ConstValue.CfgTimeDenominator;
         _attackCfg = CfgController.GetInstance().GetAttackCfgById(_attackId);
     }
 

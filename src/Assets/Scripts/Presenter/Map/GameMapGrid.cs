@@ -28,7 +28,7 @@ public class GameMapGrid
     Dictionary<Facility, FacilityCtrl> _facilityDic = new Dictionary<Facility, FacilityCtrl>();
     Dictionary<Vector2Int, ResItemCtrl> _rawMaterialDic = new Dictionary<Vector2Int, ResItemCtrl>();
     bool[] shadowArray;
-    bool[] rockArray;
+    bool[] neighborArray;
     bool _isEditError;
     Dictionary<AIPerson, AIPersonCtrl> _aiPersonDic = new Dictionary<AIPerson, AIPersonCtrl>();
     List<AIPersonCtrl> _aiPersonList = new List<AIPersonCtrl>();
@@ -63,7 +63,7 @@ public class GameMapGrid
         EventController.RegisterEventHandler(EventName.RefreshRockChangeEvnet, RefreshRockChangeOnGrid);
         EventController.RegisterEventHandler(EventName.RemoveMapPersonEvnet, RemoveAIPersonOnGrid);
         shadowArray = new bool[8];
-        rockArray = new bool[8];
+        neighborArray = new bool[8];
     }
     public Grid GetGrid()
     {
@@ -276,9 +276,9 @@ public class GameMapGrid
         if(GameController.GetInstance().IsShowMapDebug)
         {
             Sprite sprite = SpriteTool.GetDebugSprite();
-            Tile _tile = ScriptableObject.CreateInstance<Tile>();
-            _tile.sprite = sprite;
-            _debugTileMap.SetTile(mapTile.TilePos, _tile);
+            Tile tile = ScriptableObject.CreateInstance<Tile>();
+            tile.sprite = sprite;
+            _debugTileMap.SetTile(mapTile.TilePos, tile);
         }
     }
 
@@ -286,9 +286,9 @@ public class GameMapGrid
     public void RefreshGround(MapTile mapTile)
     {
         Sprite sprite = SpriteTool.GetGroundSpriteById(mapTile.GetValue() % 10, mapTile.Pos.x, mapTile.Pos.y);
-        Tile _tile = ScriptableObject.CreateInstance<Tile>();
-        _tile.sprite = sprite;
-        _groundTileMap.SetTile(mapTile.TilePos, _tile);
+        Tile tile = ScriptableObject.CreateInstance<Tile>();
+        tile.sprite = sprite;
+        _groundTileMap.SetTile(mapTile.TilePos, tile);
     }
     //更新地板
     public void RefreshFloor(MapTile mapTile)
@@ -296,9 +296,9 @@ public class GameMapGrid
         if (mapTile.Floor != null)
         {
             Sprite sprite = SpriteTool.GetMapFloorSpriteById(mapTile.Floor._i);
-            Tile _tile = ScriptableObject.CreateInstance<Tile>();
-            _tile.sprite = sprite;
-            _floorTileMap.SetTile(mapTile.TilePos, _tile);
+            Tile tile = ScriptableObject.CreateInstance<Tile>();
+            tile.sprite = sprite;
+            _floorTileMap.SetTile(mapTile.TilePos, tile);
         }
         else if(_floorTileMap.HasTile(mapTile.TilePos))
         {
@@ -313,9 +313,9 @@ public class GameMapGrid
         {
             string index = GetWallIndex(mapTile);
             Sprite sprite = SpriteTool.GetMapWallSpriteByIndex(mapTile.Wall._i, index);
-            Tile _tile = ScriptableObject.CreateInstance<Tile>();
-            _tile.sprite = sprite;
-            _wallTileMap.SetTile(mapTile.TilePos, _tile);
+            Tile tile = ScriptableObject.CreateInstance<Tile>();
+            tile.sprite = sprite;
+            _wallTileMap.SetTile(mapTile.TilePos, tile);
         }
         else if (_wallTileMap.HasTile(mapTile.TilePos))
         {
@@ -329,14 +329,14 @@ public class GameMapGrid
         {
             string index = GetRockIndex(mapTile);
             Sprite sprite = SpriteTool.GetMapRockSpriteByIndex(mapTile.Rock.Id, index);
-            Tile _tile = ScriptableObject.CreateInstance<Tile>();
-            _tile.sprite = sprite;
-            _rockTileMap.SetTile(mapTile.TilePos, _tile);
+            Tile tile = ScriptableObject.CreateInstance<Tile>();
+            tile.sprite = sprite;
+            _rockTileMap.SetTile(mapTile.TilePos, tile);
 
-            Sprite sprite2 = SpriteTool.GetRockSymbolSpriteById(mapTile.Rock.Id);
-            Tile _tile2 = ScriptableObject.CreateInstance<Tile>();
-            _tile2.sprite = sprite2;
-            _rockSymbolTileMap.SetTile(mapTile.TilePos, _tile2);
+            Sprite symbolSprite = SpriteTool.GetRockSymbolSpriteById(mapTile.Rock.Id);
+            Tile symbolTile = ScriptableObject.CreateInstance<Tile>();
+            symbolTile.sprite = symbolSprite;
+            _rockSymbolTileMap.SetTile(mapTile.TilePos, symbolTile);
         }
         else 
         {
@@ -371,34 +371,34 @@ public class GameMapGrid
                 MapTile target = SingleController<MapController>.GetInstance().GetModel().GetMapTileByLocation(x, y);
                 if (target == null||target.Wall==null)
                 {
-                    rockArray[index] = false;
+                    neighborArray[index] = false;
                 }
                 else
                 {
-                    rockArray[index] = true;
+                    neighborArray[index] = true;
                 }
                 index++;
             }
         }
-        if (rockArray[0])
+        if (neighborArray[0])
         {
-            rockArray[0] = rockArray[1] && rockArray[3];
+            neighborArray[0] = neighborArray[1] && neighborArray[3];
         }
-        if (rockArray[2])
+        if (neighborArray[2])
         {
-            rockArray[2] = rockArray[1] && rockArray[4];
+            neighborArray[2] = neighborArray[1] && neighborArray[4];
         }
-        if (rockArray[5])
+        if (neighborArray[5])
         {
-            rockArray[5] = rockArray[3] && rockArray[6];
+            neighborArray[5] = neighborArray[3] && neighborArray[6];
         }
-        if (rockArray[7])
+        if (neighborArray[7])
         {
-            rockArray[7] = rockArray[6] && rockArray[4];
+            neighborArray[7] = neighborArray[6] && neighborArray[4];
         }
         for (int i = 0; i < 8; i++)
         {
-            if (rockArray[i])
+            if (neighborArray[i])
             {
                 bind.Append('1');
             }
@@ -435,34 +435,34 @@ public class GameMapGrid
                 MapTile target = SingleController<MapController>.GetInstance().GetModel().GetMapTileByLocation(x, y);
                 if (target == null || target.Rock == null)
                 {
-                    rockArray[index] = false;
+                    neighborArray[index] = false;
                 }
                 else
                 {
-                    rockArray[index] = true;
+                    neighborArray[index] = true;
                 }
                 index++;
             }
         }
-        if (rockArray[0])
+        if (neighborArray[0])
         {
-            rockArray[0] = rockArray[1] && rockArray[3];
+            neighborArray[0] = neighborArray[1] && neighborArray[3];
         }
-        if (rockArray[2])
+        if (neighborArray[2])
         {
-            rockArray[2] = rockArray[1] && rockArray[4];
+            neighborArray[2] = neighborArray[1] && neighborArray[4];
         }
-        if (rockArray[5])
+        if (neighborArray[5])
         {
-            rockArray[5] = rockArray[3] && rockArray[6];
+            neighborArray[5] = neighborArray[3] && neighborArray[6];
         }
-        if (rockArray[7])
+        if (neighborArray[7])
         {
-            rockArray[7] = rockArray[6] && rockArray[4];
+            neighborArray[7] = neighborArray[6] && neighborArray[4];
         }
         for (int i = 0; i < 8; i++)
         {
-            if (rockArray[i])
+            if (neighborArray[i])
             {
                 bind.Append('1');
             }
@@ -555,9 +555,9 @@ public class GameMapGrid
         if(mapTile.Facility!=null)
         {
             Sprite sprite = SpriteTool.GetMapFacilitySpriteById(mapTile.Facility._i);
-            Tile _tile = ScriptableObject.CreateInstance<Tile>();
-            _tile.sprite = sprite;
-            _facilityTileMap.SetTile(mapTile.TilePos, _tile);
+            Tile tile = ScriptableObject.CreateInstance<Tile>();
+            tile.sprite = sprite;
+            _facilityTileMap.SetTile(mapTile.TilePos, tile);
         }
         else if (_facilityTileMap.HasTile(mapTile.TilePos))
         {
@@ -757,9 +757,9 @@ public class GameMapGrid
             HideEdit();
             _isEditError = false;
             Sprite sprite = SpriteTool.GetEditSprite();
-            Tile _tile = ScriptableObject.CreateInstance<Tile>();
-            _tile.sprite = sprite;
-            _editTileMap.SetTile(pos3, _tile);
+            Tile tile = ScriptableObject.CreateInstance<Tile>();
+            tile.sprite = sprite;
+            _editTileMap.SetTile(pos3, tile);
         }
     }
     public void ShowEditError(Vector2Int vector)
@@ -770,9 +770,9 @@ public class GameMapGrid
             HideEdit();
             _isEditError = true;
             Sprite sprite = SpriteTool.GetEditErrorSprite();
-            Tile _tile = ScriptableObject.CreateInstance<Tile>();
-            _tile.sprite = sprite;
-            _editTileMap.SetTile(pos3, _tile);
+            Tile tile = ScriptableObject.CreateInstance<Tile>();
+            tile.sprite = sprite;
+            _editTileMap.SetTile(pos3, tile);
         }
     }
     public void HideEdit()

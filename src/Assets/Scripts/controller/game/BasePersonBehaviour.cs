@@ -373,8 +373,8 @@ public class BasePersonBehaviour : MonoBehaviour
             AddAttack(attack);
         }
 
-        float ShoveAsideAngleZ = 0f;
-        Vector3 ShoveAsidePos = Vector3.zero;
+        float shoveAsideAngleZ = 0f;
+        Vector3 shoveAsidePos = Vector3.zero;
 
         AttackActionInfo durActionInfo_A = AttackActionHelper.GenAttackDurActionInfo_A(attack, dir);
         if (durActionInfo_A != null)
@@ -382,8 +382,8 @@ public class BasePersonBehaviour : MonoBehaviour
             while (!durActionInfo_A.IsEnd() && !attack.ShoveAside)
             {
                 SetAttackAction(durActionInfo_A);
-                ShoveAsideAngleZ = durActionInfo_A.GetAttackAngleByTime();
-                ShoveAsidePos = durActionInfo_A.GetAttackPosByTime();
+                shoveAsideAngleZ = durActionInfo_A.GetAttackAngleByTime();
+                shoveAsidePos = durActionInfo_A.GetAttackPosByTime();
                 yield return null;
             }
         }
@@ -394,8 +394,8 @@ public class BasePersonBehaviour : MonoBehaviour
             while (!durActionInfo_B.IsEnd() && !attack.ShoveAside)
             {
                 SetAttackAction(durActionInfo_B);
-                ShoveAsideAngleZ = durActionInfo_B.GetAttackAngleByTime();
-                ShoveAsidePos = durActionInfo_B.GetAttackPosByTime();
+                shoveAsideAngleZ = durActionInfo_B.GetAttackAngleByTime();
+                shoveAsidePos = durActionInfo_B.GetAttackPosByTime();
                 yield return null;
             }
         }
@@ -412,7 +412,7 @@ public class BasePersonBehaviour : MonoBehaviour
             yield return new WaitForSeconds(attack.DurTime * 5f);
             _person.SetBehaviourType(GameEnum.BehaviourType.Empty);
             EndShowTetany();
-            AttackActionInfo endActionInfo = AttackActionHelper.GenEndShoveAsideActionInfo(attack, ShoveAsideAngleZ, ShoveAsidePos);
+            AttackActionInfo endActionInfo = AttackActionHelper.GenEndShoveAsideActionInfo(attack, shoveAsideAngleZ, shoveAsidePos);
             while (!endActionInfo.IsEnd())
             {
                 SetAttackAction(endActionInfo);

@@ -24,7 +24,7 @@ public class AIPerson : BasePerson
     GameEnum.MonsterCalcPhase _calcPhase; // 计算阶段
     GameEnum.MonsterMovePhase _movePhase; // 行动阶段
     GameEnum.MonsterIdlePhase _idlePhase; // 待机阶段
-    CalcRoadData _clacRoadData; // 寻路的记录类，这部分功能核心原理会开启独立线程
+    CalcRoadData _calcRoadData; // 寻路的记录类，这部分功能核心原理会开启独立线程
 
     protected PersonCfg _cfg;    // 配置
     #endregion
@@ -154,11 +154,11 @@ public class AIPerson : BasePerson
             // 目前采用的老式的BFS算法
             // 但是后期有计划改为A*算法提高计算速度
             // 寻路效率或者更高的寻路算法是第一优化项目
-            while (_clacRoadData != null && _clacRoadData.IsNeedCalc())
+            while (_calcRoadData != null && _calcRoadData.IsNeedCalc())
             {
-                Debug.Log("_clacRoadData != null && _clacRoadData.IsNeedCalc()");
-                _clacRoadData.StartCalc();
-                _clacRoadData.SetCalcEnd();
+                Debug.Log("_calcRoadData != null && _calcRoadData.IsNeedCalc()");
+                _calcRoadData.StartCalc();
+                _calcRoadData.SetCalcEnd();
                 SetCalcPhase(GameEnum.MonsterCalcPhase.End);
             }
 
@@ -266,19 +266,19 @@ public class AIPerson : BasePerson
     public void StartCalcRoad(GameEnum.MonsterMoveType moveType,Vector2Int monsterPos, Vector2Int playerPos)
     {
         SetCalcPhase(GameEnum.MonsterCalcPhase.Calcing); // 先进入计算中，线程算完后设置的 End 不会被覆盖
-        if (_clacRoadData == null)
+        if (_calcRoadData == null)
         {
             // 喊出xy偏移量0.1对于低边界的 怪可以往前倾一截 0.9
             switch (moveType)
             {
                 case GameEnum.MonsterMoveType.AttackMove:
-                    _clacRoadData = new CalcRoadData(moveType, monsterPos, playerPos, _weapon.Cfg.AttackCfg.AttackRange+0.3f-0.1f);
+                    _calcRoadData = new CalcRoadData(moveType, monsterPos, playerPos, _weapon.Cfg.AttackCfg.AttackRange+0.3f-0.1f);
                     break;
                 case GameEnum.MonsterMoveType.RunMove:
-                    _clacRoadData = new CalcRoadData(moveType, monsterPos, playerPos, _cfg.EyeDistance);
+                    _calcRoadData = new CalcRoadData(moveType, monsterPos, playerPos, _cfg.EyeDistance);
                     break;
                 case GameEnum.MonsterMoveType.EvadeMove:
-                    _clacRoadData = new CalcRoadData(moveType, monsterPos, playerPos, 1.2f);
+                    _calcRoadData = new CalcRoadData(moveType, monsterPos, playerPos, 1.2f);
                     break;
                 default:
                     break;
@@ -289,13 +289,13 @@ public class AIPerson : BasePerson
             switch (moveType)
             {
                 case GameEnum.MonsterMoveType.AttackMove:
-                    _clacRoadData.Init(moveType, monsterPos, playerPos, _weapon.Cfg.AttackCfg.AttackRange + 0.3f - 0.1f);
+                    _calcRoadData.Init(moveType, monsterPos, playerPos, _weapon.Cfg.AttackCfg.AttackRange + 0.3f - 0.1f);
                     break;
                 case GameEnum.MonsterMoveType.RunMove:
-                    _clacRoadData.Init(moveType, monsterPos, playerPos, _cfg.EyeDistance);
+                    _calcRoadData.Init(moveType, monsterPos, playerPos, _cfg.EyeDistance);
                     break;
                 case GameEnum.MonsterMoveType.EvadeMove:
-                    _clacRoadData.Init(moveType, monsterPos, playerPos, 1.2f);
+                    _calcRoadData.Init(moveType, monsterPos, playerPos, 1.2f);
                     break;
                 default:
                     break;
@@ -313,9 +313,9 @@ public class AIPerson : BasePerson
     }
     public List<Vector2Int> GetMoveRoadList()
     {
-        if (_clacRoadData != null)
+        if (_calcRoadData != null)
         {
-            return _clacRoadData.RoadList;
+            return _calcRoadData.RoadList;
         }
         else
         {

@@ -30,7 +30,7 @@ public class Monster
     GameEnum.MonsterRoadPhase _roadPhase; // 路线生成阶段
     GameEnum.MonsterCalcPhase _calcPhase; // 计算阶段
     GameEnum.MonsterMovePhase _movePhase; // 行动阶段
-    CalcRoadData _clacRoadData; // 寻路的记录类，这部分功能核心原理会开启独立线程
+    CalcRoadData _calcRoadData; // 寻路的记录类，这部分功能核心原理会开启独立线程
 
     private AIPersonCtrl _aiPersonCtrl; // 控制界面脚本
     #endregion
@@ -67,11 +67,11 @@ public class Monster
             // 计算寻路功能
             // 目前采用的老式的BFS算法
             // 但是后期有计划改为A*算法提高计算速度
-            while (_clacRoadData != null&&_clacRoadData.IsNeedCalc())
+            while (_calcRoadData != null&&_calcRoadData.IsNeedCalc())
             {
-                Debug.Log("_clacRoadData != null&&_clacRoadData.IsNeedCalc()");
-                _clacRoadData.StartCalc();
-                _clacRoadData.SetCalcEnd();
+                Debug.Log("_calcRoadData != null&&_calcRoadData.IsNeedCalc()");
+                _calcRoadData.StartCalc();
+                _calcRoadData.SetCalcEnd();
                 SetCalcPhase(GameEnum.MonsterCalcPhase.End);
             }
 
@@ -235,9 +235,9 @@ public class Monster
     }
     public List<Vector2Int> GetMoveRoadList()
     {
-        if (_clacRoadData != null)
+        if (_calcRoadData != null)
         {
-            return _clacRoadData.RoadList;
+            return _calcRoadData.RoadList;
         }
         else
         {

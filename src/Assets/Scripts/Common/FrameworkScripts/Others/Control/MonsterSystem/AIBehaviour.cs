@@ -26,8 +26,8 @@ public class AIBehaviour : BasePersonBehaviour
     {
         base.Start();
         _isIgnoreCollision = false;
-        _rb = base.GetComponent<Rigidbody2D>();
-        _bodyCollider = base.GetComponent<CircleCollider2D>();
+        _rb = GetComponent<Rigidbody2D>();
+        _bodyCollider = GetComponent<CircleCollider2D>();
         _targetPerson = PlayerController.GetInstance().Player.Person;
     }
 
@@ -50,7 +50,7 @@ public class AIBehaviour : BasePersonBehaviour
             }
             else
             {
-                base.gameObject.transform.position = Vector3.forward;
+                gameObject.transform.position = Vector3.forward;
             }
             if (_aiPerson != null)
             {
@@ -91,7 +91,7 @@ public class AIBehaviour : BasePersonBehaviour
     {
         if (_aiPerson == null)
         {
-            Debug.LogError("_aiPerson is null but collision:" + base.gameObject.transform.position.ToString());
+            Debug.LogError("_aiPerson is null but collision:" + gameObject.transform.position.ToString());
             return;
         }
         if (_aiPerson.ActionType == MonsterActionType.Move)
@@ -99,7 +99,7 @@ public class AIBehaviour : BasePersonBehaviour
             AIBehaviour behaviour = col.gameObject.GetComponent<AIBehaviour>();
             if (behaviour != null)
             {
-                Vector2 subVec = base.gameObject.transform.position - col.gameObject.transform.position;
+                Vector2 subVec = gameObject.transform.position - col.gameObject.transform.position;
                 Direction dir = GameMathTool.ConvertDirectionByVector(subVec);
                 Vector2Int targetVec = Vector2Int.zero;
                 switch (dir)
