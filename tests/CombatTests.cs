@@ -146,7 +146,7 @@ public class CombatTests
         player.Person.GetHurtByAttack(Slash());
         Assert.Equal(13, player.HP);
         Assert.False(player.Person.CanHurtByAttack(ModelFactory.GenAttack(CfgController.GetInstance().GetAttackCfgById(2), Vector2.right, player.Person)));
-        player.Person.SetLeggine(new Equipment(3003, 50));
+        player.Person.SetLegging(new Equipment(3003, 50));
         player.Person.SetBoot(new Equipment(3004, 50));
         player.Person.RefreshPersonAttribute();
         player.Person.GetHurtByAttack(ModelFactory.GenAttack(CfgController.GetInstance().GetAttackCfgById(5), Vector2.right, monster));

@@ -6,7 +6,7 @@ namespace GameEnum
     public static class ConstValue
     {
         public const float DefaultMoveSpeed = 1f;
-        public const float HodeMoveRate = 0.5f;
+        public const float HoldMoveRate = 0.5f;
 
         public const float DragCancelRange = 64f;
 

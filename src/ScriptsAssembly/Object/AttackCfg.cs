@@ -21,7 +21,7 @@ public class AttackCfg :BaseCfg
     public float _moveSpeed;
     public int _attackAngle;
     public float _attackRange;
-    public int _attckRangeInt;
+    public int _attackRangeInt;
 
     public AttackCfg()
     {
@@ -45,15 +45,15 @@ public class AttackCfg :BaseCfg
         _fieldNamePairs.Add("Attack_End", "_attackEndInt");
         _fieldNamePairs.Add("Attck_MoveSpeed", "_moveSpeedInt");
         _fieldNamePairs.Add("Attck_Angle", "_attackAngle");
-        _fieldNamePairs.Add("Attack_Range", "_attckRangeInt");
+        _fieldNamePairs.Add("Attack_Range", "_attackRangeInt");
     }
 
     public override void InitComplete()
     {
-        _moveSpeed = _moveSpeedInt / 100f * 0.64f ;
-        _attackPre = _attackPreInt / 100f;
-        _attackDur = _attackDurInt / 100f;
-        _attackEnd = _attackEndInt / 100f;
+        _moveSpeed = _moveSpeedInt / 100f * GameEnum.ConstValue.TileWidth ;
+        _attackPre = _attackPreInt / GameEnum.ConstValue.CfgTimeDenominator;
+        _attackDur = _attackDurInt / GameEnum.ConstValue.CfgTimeDenominator;
+        _attackEnd = _attackEndInt / GameEnum.ConstValue.CfgTimeDenominator;
         _damageType = (GameEnum.DamageType)_damageTypeInt;
         _attackType = (GameEnum.AttackType)_attackTypeInt;
 
@@ -61,19 +61,19 @@ public class AttackCfg :BaseCfg
         switch (_attackType)
         {
             case GameEnum.AttackType.Stab:
-                _attackRange = _attckRangeInt / 100f * 0.64f ;
+                _attackRange = _attackRangeInt / 100f * GameEnum.ConstValue.TileWidth ;
                 break;
             case GameEnum.AttackType.Slash:
-                _attackRange = _attckRangeInt / 100f * 0.64f ;
+                _attackRange = _attackRangeInt / 100f * GameEnum.ConstValue.TileWidth ;
                 break;
             case GameEnum.AttackType.Removte:
                 _attackRange = _moveSpeed * _attackDur ;
                 break;
             case GameEnum.AttackType.Dig:
-                _attackRange = _attckRangeInt / 100f * 0.64f ;
+                _attackRange = _attackRangeInt / 100f * GameEnum.ConstValue.TileWidth ;
                 break;
             case GameEnum.AttackType.Disassemble:
-                _attackRange = _attckRangeInt / 100f * 0.64f ;
+                _attackRange = _attackRangeInt / 100f * GameEnum.ConstValue.TileWidth ;
                 break;
         }
     }
@@ -101,7 +101,7 @@ public class AttackCfg :BaseCfg
     {
         get 
         {
-            return _attackDur * 2.5f;
+            return _attackDur * GameEnum.ConstValue.AttackTetanyRate;
         }
     }
 }

@@ -16,7 +16,7 @@ public class PlayerLightBehaviour : MonoBehaviour
     public Material shadownMaterial;
 
     Mesh _lightMesh;
-    Mesh _shadownMesh;
+    Mesh _shadowMesh;
 
     Vector3[] verticesArrayIn;
     Vector3[] verticesArrayOut;
@@ -62,7 +62,7 @@ public class PlayerLightBehaviour : MonoBehaviour
         MeshRenderer meshRenderer = lightPlane.AddComponent<MeshRenderer>();
 
         meshRenderer.material = shadownMaterial;
-        _shadownMesh = meshFilter.mesh;
+        _shadowMesh = meshFilter.mesh;
     }
 
     void RefreshVerticesInfo()
@@ -94,16 +94,16 @@ public class PlayerLightBehaviour : MonoBehaviour
 
     void RefreshLightMesh()
     {
-        Vector3[] vertices = new Vector3[721];
+        Vector3[] vertices = new Vector3[COUNT + 1];
         vertices[0] = Vector3.zero;
-        for (int i = 1; i < 721; i++)
+        for (int i = 1; i < COUNT + 1; i++)
         {
             vertices[i] = verticesArrayIn[i - 1];
         }
 
         _lightMesh.vertices = vertices;
 
-        int[] triangles = new int[720 * 3];
+        int[] triangles = new int[COUNT * 3];
 
         for (int i = 0, j = 0; i < COUNT; i++, j += 3)
         {
@@ -114,10 +114,10 @@ public class PlayerLightBehaviour : MonoBehaviour
 
         _lightMesh.triangles = triangles;
 
-        Vector2[] uvs = new Vector2[721];
+        Vector2[] uvs = new Vector2[COUNT + 1];
         // 重新记录和顶点对应的uv
         uvs[0] = new Vector2(0.5f, 0.5f);
-        for (int i = 1; i < 721; i++)
+        for (int i = 1; i < COUNT + 1; i++)
         {
             uvs[i] = new Vector2(vertices[i].x + LightRadius, vertices[i].y + LightRadius) / LightRadius / 2;
         }
@@ -149,16 +149,16 @@ public class PlayerLightBehaviour : MonoBehaviour
 
     void RefreshShadowMesh()
     {
-        Vector3[] vertices = new Vector3[1440];
+        Vector3[] vertices = new Vector3[COUNT * 2];
         for (int i = 0; i < COUNT; i++)
         {
             vertices[i] = verticesArrayIn[i];
             vertices[i + COUNT] = verticesArrayIn[i].normalized * ShadowRadius;
         }
 
-        _shadownMesh.vertices = vertices;
+        _shadowMesh.vertices = vertices;
 
-        int[] triangles = new int[4320];
+        int[] triangles = new int[COUNT * 6];
 
         for (int i = 0, j = 0; i < COUNT; i++, j += 6)
         {
@@ -171,9 +171,9 @@ public class PlayerLightBehaviour : MonoBehaviour
             triangles[j + 5] = GetShadowTriangleP3(i);
         }
 
-        _shadownMesh.triangles = triangles;
+        _shadowMesh.triangles = triangles;
 
-        Vector2[] uvs = new Vector2[1440];
+        Vector2[] uvs = new Vector2[COUNT * 2];
         // 重新记录和顶点对应的uv
         for (int i = 0; i < COUNT * 1; i++)
         {
@@ -181,9 +181,9 @@ public class PlayerLightBehaviour : MonoBehaviour
             uvs[i + COUNT] = new Vector2(0.5f + 0.3f * vertices[i].normalized.x, 0.5f + 0.3f * vertices[i].normalized.y);
         }
 
-        _shadownMesh.uv = uvs;
+        _shadowMesh.uv = uvs;
 
-        _shadownMesh.RecalculateNormals();
+        _shadowMesh.RecalculateNormals();
     }
 
     int GetShadowTriangleP1(int i)

@@ -35,7 +35,7 @@ public class MapTile {
         _seedRock = GenRockByValue(_value);
         _seedWall = GenWallByValue(_value);
         _seedFloor = GenFloorByValue(_value);
-        _seedGround = Ground.GenGrounByValue(_value);
+        _seedGround = Ground.GenGroundByValue(_value);
 
         // 检查是否有存档覆盖
         ArchiveFloor archiveFloor = SingleController<MapController>.GetInstance().GetModel().GetArchiveFloor(_pos);

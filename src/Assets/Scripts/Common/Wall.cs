@@ -1,6 +1,6 @@
 public class Wall : Res {
     private WallCfg _cfg;
-    public Wall(int id, int hp = 1, int c = 1) : base(id, hp, c) {
+    public Wall(int id, int hp = 1, int count = 1) : base(id, hp, count) {
         _cfg = CfgController.GetInstance().GetResCfgById(id) as WallCfg;
     }
     public WallCfg Cfg {

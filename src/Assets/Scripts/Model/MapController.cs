@@ -71,19 +71,19 @@ public class MapController {
     }
 
     public void CheckRunningPanel(Vector2Int vector2Int) {
-        List<PanelTile> list;
-        bool isNew = _model.CheckNewPanel(vector2Int, out list);
+        List<PanelTile> newPanels;
+        bool isNew = _model.CheckNewPanel(vector2Int, out newPanels);
         if(isNew) {
-            foreach(PanelTile p in list) {
+            foreach(PanelTile p in newPanels) {
                 _mapGrid.AddPanelTile(p);
                 p.CheckMonster();
             }
         }
 
-        List<PanelTile> list2;
-        bool isOld = _model.CheckOldPanel(vector2Int, out list2);
+        List<PanelTile> oldPanels;
+        bool isOld = _model.CheckOldPanel(vector2Int, out oldPanels);
         if(isOld) {
-            foreach(PanelTile p in list2) {
+            foreach(PanelTile p in oldPanels) {
                 _mapGrid.RemovePanelTile(p);
             }
         }

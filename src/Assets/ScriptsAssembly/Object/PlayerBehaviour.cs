@@ -254,7 +254,7 @@ public class PlayerBehaviour : BasePersonBehaviour
                 if (weapon.CanAttack())
                 {
                     _leftHand.transform.localPosition = Vector3.zero;
-                    _leftHand.transform.rotation = Quaternion.Euler(0, 0, angle * Mathf.Rad2Deg - 135);
+                    _leftHand.transform.rotation = Quaternion.Euler(0, 0, angle * Mathf.Rad2Deg - GameEnum.ConstValue.WeaponAngleOffset);
                 }
 
                 break;
@@ -408,9 +408,9 @@ public class PlayerBehaviour : BasePersonBehaviour
 
         if (vector != Vector2.zero)
         {
-            float sinValue = (vector.y / vector.x);
+            float tanValue = (vector.y / vector.x);
 
-            if (Mathf.Abs(sinValue) < 1)
+            if (Mathf.Abs(tanValue) < 1)
             {
                 if (vector.x > 0)
                 {
@@ -614,7 +614,7 @@ public class PlayerBehaviour : BasePersonBehaviour
                     GetInstance().AddFacility(facilityClone, mapTile);
             }
         }
-        AtferPutRes(facility);
+        AfterPutRes(facility);
     }
 
     private void PutWall(MapTile mapTile, Wall wall)
@@ -629,7 +629,7 @@ public class PlayerBehaviour : BasePersonBehaviour
                     GetInstance().AddWall(wallClone, mapTile);
             }
         }
-        AtferPutRes(wall);
+        AfterPutRes(wall);
     }
 
     private void PutFloor(MapTile mapTile, Floor floor)
@@ -644,10 +644,10 @@ public class PlayerBehaviour : BasePersonBehaviour
                     GetInstance().AddFloor(floorClone, mapTile);
             }
         }
-        AtferPutRes(floor);
+        AfterPutRes(floor);
     }
 
-    private void AtferPutRes(Res res)
+    private void AfterPutRes(Res res)
     {
         if (res.Count <= 0)
         {
@@ -671,9 +671,9 @@ public class PlayerBehaviour : BasePersonBehaviour
         }
 
         GameEnum.Direction directionByDegree = GameEnum.Direction.Empty;
-        float sinValue = (vector.y / vector.x);
-        Debug.Log("Mathf.Abs(sinValue) :" + Mathf.Abs(sinValue).ToString());
-        if (Mathf.Abs(sinValue) < 1)
+        float tanValue = (vector.y / vector.x);
+        Debug.Log("Mathf.Abs(tanValue) :" + Mathf.Abs(tanValue).ToString());
+        if (Mathf.Abs(tanValue) < 1)
         {
             if (vector.x > 0)
             {
@@ -729,7 +729,7 @@ public class PlayerBehaviour : BasePersonBehaviour
 
     private bool IsInCancelRange(Vector2 vector)
     {
-        return vector.magnitude < 64;
+        return vector.magnitude < GameEnum.ConstValue.DragCancelRange;
     }
 
     private bool CanPutResByType(Vector2Int vector, GameEnum.ResType resType)

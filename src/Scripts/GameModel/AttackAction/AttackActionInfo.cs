@@ -11,7 +11,7 @@ public class AttackActionInfo
     public float targetAngleZ;
 
     private bool _isDeg;
-    private float _r;
+    private float _radius;
 
     public AttackActionInfo()
     {
@@ -19,10 +19,10 @@ public class AttackActionInfo
         _isDeg = false;
     }
 
-    public void SetDeg(float r)
+    public void SetDeg(float radius)
     {
         _isDeg = true;
-        _r = r;
+        _radius = radius;
     }
 
     public bool IsEnd()
@@ -42,7 +42,7 @@ public class AttackActionInfo
             float tempAngleZ = startAngleZ + (targetAngleZ - startAngleZ) * (curTime / totalTime);
             Vector2 dir = GameMathTool.GetDirByAngle(tempAngleZ + GameEnum.ConstValue.WeaponAngleOffset);
             Vector3 tempV = new Vector3(dir.x, dir.y, 0f);
-            return tempV.normalized * _r;
+            return tempV.normalized * _radius;
         }
         return Vector3.Lerp(startPos, targetPos, curTime / totalTime);
     }

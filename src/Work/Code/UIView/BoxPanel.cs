@@ -25,7 +25,7 @@ public class BoxPanel : BaseView
     {
         if(facility != null)
         {
-            Dictionary<int, Res> mapObj = facility.Ct;
+            Dictionary<int, Res> mapObj = facility.Contents;
             for (int i = 0; i < resCount; i++)
             {
                 if (mapObj.ContainsKey(i))

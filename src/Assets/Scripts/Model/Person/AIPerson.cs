@@ -97,12 +97,12 @@ public class AIPerson : BasePerson
         ResCfg bootCfg = CfgController.GetInstance().GetResCfgById(_cfg._bootId);
         if(bootCfg != null)
         {
-            _bootEquiment = new Equipment(cfg._bootId, 100);
+            _bootEquipment = new Equipment(cfg._bootId, 100);
             DebugPrintController.GetInstance().ShowPrint("有鞋子:" + cfg._bootId.ToString(), LogType.Log);
         }
         else
         {
-            _bootEquiment = null;
+            _bootEquipment = null;
             DebugPrintController.GetInstance().ShowPrint("没有鞋子", LogType.Log);
         }
 

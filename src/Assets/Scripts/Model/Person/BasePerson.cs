@@ -22,7 +22,7 @@ public class BasePerson
     protected Equipment _hatEquipment; // 头盔
     protected Equipment _armorEquipment; //盔甲
     protected Equipment _leggingEquipment; //腿甲
-    protected Equipment _bootEquiment; //鞋
+    protected Equipment _bootEquipment; //鞋
     protected Res _leftHandRes; //左手持有的资源
     protected Res _rightHandRes; // 右手持有的资源
 
@@ -201,7 +201,7 @@ public class BasePerson
             case GameEnum.DamageType.Physical:
                 return CalcPhysicalHurt(attack.DamageValue);
             case GameEnum.DamageType.Magical:
-                return CalcMagiclHurt(attack.DamageValue);
+                return CalcMagicHurt(attack.DamageValue);
         }
 
         return 0;
@@ -218,7 +218,7 @@ public class BasePerson
         return 0;
     }
 
-    private int CalcMagiclHurt(int damageValue)
+    private int CalcMagicHurt(int damageValue)
     {
         if (damageValue > _abt.MagicArmour)
         {
@@ -289,10 +289,10 @@ public class BasePerson
         {
             case GameEnum.BehaviourType.Empty:
             case GameEnum.BehaviourType.HoldRes:
-                return 1f * _abt.MoveSpeedRate;
+                return GameEnum.ConstValue.DefaultMoveSpeed * _abt.MoveSpeedRate;
             case GameEnum.BehaviourType.HoldShield:
             case GameEnum.BehaviourType.HoldWeapon:
-                return 1f * _abt.MoveSpeedRate * 0.5f;
+                return GameEnum.ConstValue.DefaultMoveSpeed * _abt.MoveSpeedRate * GameEnum.ConstValue.HoldMoveRate;
         }
 
         return 0f;
@@ -413,16 +413,16 @@ public class BasePerson
 
     public Equipment Legging => _leggingEquipment;
 
-    public void SetLeggine(Equipment equipment)
+    public void SetLegging(Equipment equipment)
     {
         _leggingEquipment = equipment;
     }
 
-    public Equipment Boot => _bootEquiment;
+    public Equipment Boot => _bootEquipment;
 
     public void SetBoot(Equipment equipment)
     {
-        _bootEquiment = equipment;
+        _bootEquipment = equipment;
     }
 
 

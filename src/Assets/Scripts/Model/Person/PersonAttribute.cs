@@ -76,14 +76,6 @@ public class PersonAttribute
 
     public void RefreshAttribute(BasePerson person)
     {
-        var hat = person.Hat;
-        var armor = person.Armor;
-        var legging = person.Legging;
-        var boot = person.Boot;
-        var leftRes = person.LeftHandRes;
-        var rightRes = person.RightHandRes;
-
-
         GenWeight(person);
         GenArmor(person);
         Refresh();

@@ -62,7 +62,7 @@ public class Player : ArchiveItem
         //读取手持资源
         InitHandResByArchive();
         //读取装备资源
-        InieEquipmentByArchive();
+        InitEquipmentByArchive();
         //生成属性
         _person.RefreshPersonAttribute();
     }
@@ -192,14 +192,14 @@ public class Player : ArchiveItem
     }
 
 
-    private void InieEquipmentByArchive()
+    private void InitEquipmentByArchive()
     {
         var hat = GetEquipmentByType(GameEnum.EquipmentType.Helmet);
         _person.SetHat(hat);
         var armor = GetEquipmentByType(GameEnum.EquipmentType.Suit);
         _person.SetArmor(armor);
         var legging = GetEquipmentByType(GameEnum.EquipmentType.Legging);
-        _person.SetLeggine(legging);
+        _person.SetLegging(legging);
         var boot = GetEquipmentByType(GameEnum.EquipmentType.Boot);
         _person.SetBoot(boot);
     }
@@ -295,7 +295,7 @@ public class Player : ArchiveItem
         }
         else if (index == 2)
         {
-            _person.SetLeggine(null);
+            _person.SetLegging(null);
         }
         else if (index == 3)
         {
@@ -318,7 +318,7 @@ public class Player : ArchiveItem
         }
         else if (index == 2)
         {
-            _person.SetLeggine(equipment);
+            _person.SetLegging(equipment);
         }
         else if (index == 3)
         {

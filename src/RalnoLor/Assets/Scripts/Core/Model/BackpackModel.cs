@@ -214,14 +214,14 @@ public class BackpackModel
         {
             if (item.Value == res)
             {
-                int p = res.Count - count;
-                if (p <= 0)
+                int leftCount = res.Count - count;
+                if (leftCount <= 0)
                 {
                     _quickDic.Remove(item.Key);
                 }
                 else
                 {
-                    res.SetCount(p);
+                    res.SetCount(leftCount);
                 }
                 return;
             }
@@ -231,14 +231,14 @@ public class BackpackModel
         {
             if (item.Value == res)
             {
-                int p = res.Count - count;
-                if (p <= 0)
+                int leftCount = res.Count - count;
+                if (leftCount <= 0)
                 {
                     _packDic.Remove(item.Key);
                 }
                 else
                 {
-                    res.SetCount(p);
+                    res.SetCount(leftCount);
                 }
                 return;
             }

@@ -21,10 +21,10 @@ public class ArchiveFacility : ArchiveItem
         _i = facility._i;
         _h = facility._h;
 
-        if (facility.Ct != null && facility.Ct.Count > 0)
+        if (facility.Contents != null && facility.Contents.Count > 0)
         {
             _ct = new List<ArchiveFacilityRes>();
-            foreach (var item in facility.Ct)
+            foreach (var item in facility.Contents)
             {
                 _ct.Add(item.Value.GenArchiveFacilityRes(item.Key));
             }
@@ -33,7 +33,7 @@ public class ArchiveFacility : ArchiveItem
 
     public Facility GenFacility()
     {
-        if (_i == -1)
+        if (_i == GameEnum.ConstValue.ArchiveEmpty)
         {
             return null;
         }
@@ -70,12 +70,11 @@ public class ArchiveFloor : ArchiveItem
 
     public Floor GenFloor()
     {
-        if (_i == -1)
+        if (_i == GameEnum.ConstValue.ArchiveEmpty)
         {
             return null;
         }
-        Floor floor = new Floor(_i, _h);
-        return floor;
+        return new Floor(_i, _h);
     }
 
     public Vector2Int Pos
@@ -103,12 +102,11 @@ public class ArchiveRock : ArchiveItem
 
     public Rock GenRock()
     {
-        if (_i == -1)
+        if (_i == GameEnum.ConstValue.ArchiveEmpty)
         {
             return null;
         }
-        Rock rock = new Rock(_i, _h);
-        return rock;
+        return new Rock(_i, _h);
     }
 
     public Vector2Int Pos

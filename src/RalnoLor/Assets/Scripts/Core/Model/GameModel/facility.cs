@@ -6,12 +6,12 @@ public class Facility : Res
     public Vector2Int _p;
 
     private FacilityCfg _cfg;
-    private Dictionary<int, Res> _ct;
+    private Dictionary<int, Res> _contents;
 
-    public Facility(int id, int hp = 1, int c = 1) : base(id, hp, c)
+    public Facility(int id, int hp = 1, int count = 1) : base(id, hp, count)
     {
         _cfg = CfgController.GetInstance().GetFacilityCfgById(id);
-        _ct = new Dictionary<int, Res>();
+        _contents = new Dictionary<int, Res>();
     }
 
     public FacilityCfg Cfg
@@ -40,21 +40,21 @@ public class Facility : Res
         }
     }
 
-    public Dictionary<int, Res> Ct
+    public Dictionary<int, Res> Contents
     {
         get
         {
-            return _ct;
+            return _contents;
         }
     }
 
     public Res GetResByIndex(int index)
     {
-        if (_ct != null)
+        if (_contents != null)
         {
-            if (_ct.ContainsKey(index))
+            if (_contents.ContainsKey(index))
             {
-                return _ct[index];
+                return _contents[index];
             }
         }
 
@@ -63,22 +63,22 @@ public class Facility : Res
 
     public void SetResByIndex(int index, Res res)
     {
-        if (_ct != null)
+        if (_contents != null)
         {
-            if (_ct.ContainsKey(index))
+            if (_contents.ContainsKey(index))
             {
                 if (res != null)
                 {
-                    _ct[index] = res;
+                    _contents[index] = res;
                 }
                 else
                 {
-                    _ct.Remove(index);
+                    _contents.Remove(index);
                 }
             }
             else
             {
-                _ct.Add(index, res);
+                _contents.Add(index, res);
             }
         }
     }
@@ -92,25 +92,25 @@ public class Facility : Res
 
     public void AddRes(int index, Res res)
     {
-        _ct.Add(index, res);
+        _contents.Add(index, res);
     }
 
     public void InitRes(List<ArchiveFacilityRes> facilityResList)
     {
-        foreach (ArchiveFacilityRes fRes in facilityResList)
+        foreach (ArchiveFacilityRes facilityRes in facilityResList)
         {
-            if (fRes == null)
+            if (facilityRes == null)
             {
-                Debug.LogError("InitRes fRes is null");
+                Debug.LogError("InitRes facilityRes is null");
                 continue;
             }
-            Res iRes = fRes.GenRes();
-            if (iRes == null)
+            Res res = facilityRes.GenRes();
+            if (res == null)
             {
-                Debug.LogError("InitRes fRes.GenRes() return null");
+                Debug.LogError("InitRes facilityRes.GenRes() return null");
                 continue;
             }
-            _ct.Add(fRes._cti, iRes);
+            _contents.Add(facilityRes._cti, res);
         }
     }
 

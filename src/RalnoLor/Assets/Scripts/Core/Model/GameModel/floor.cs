@@ -4,7 +4,7 @@ public class Floor : Res
 {
     private FloorCfg _cfg;
 
-    public Floor(int id, int hp = 1, int c = 1) : base(id, hp, c)
+    public Floor(int id, int hp = 1, int count = 1) : base(id, hp, count)
     {
         _cfg = CfgController.GetInstance().GetResCfgById(id) as FloorCfg;
     }

@@ -9,7 +9,7 @@ public class Ground
         _i = id;
     }
 
-    public static Ground GenGrounByValue(int value)
+    public static Ground GenGroundByValue(int value)
     {
         return null;
     }

@@ -4,7 +4,7 @@ public class Rock : Res
 {
     private RockCfg _cfg;
 
-    public Rock(int id, int hp = 1, int c = 1) : base(id, hp, c)
+    public Rock(int id, int hp = 1, int count = 1) : base(id, hp, count)
     {
         _cfg = CfgController.GetInstance().GetResCfgById(id) as RockCfg;
     }
