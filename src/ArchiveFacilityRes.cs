@@ -25,7 +25,7 @@ public class ArchiveFacilityRes : ArchiveItem
 
     public Res GenRes()
     {
-        if(_i == -1)
+        if(_i == GameEnum.ConstValue.ArchiveEmpty)
         {
             return null;
         }

@@ -10,11 +10,11 @@ public class ArchiveInputPanel : BasePopView
 {
     private GameObject _panel;
 
-    private BasePopView _peranet;
+    private BasePopView _parent;
 
     public ArchiveInputPanel(BasePopView parent) : base(parent, false)
     {
-        _peranet = parent;
+        _parent = parent;
         _panel = GameObject.Instantiate(Resources.Load(ResourceName.PFB_ARCHIVEINPUTPANEL, typeof(GameObject)), ContentPanel.transform) as GameObject;
         if (_panel == null)
         {
@@ -34,11 +34,11 @@ public class ArchiveInputPanel : BasePopView
 
     public void OnSaveGameClick()
     {
-        InputField _input = _panel.transform.Find("InputField").GetComponent<InputField>();
-        string archiveName = _input.text;
+        InputField input = _panel.transform.Find("InputField").GetComponent<InputField>();
+        string archiveName = input.text;
         ArchiveController.GetInstance().SaveGame(archiveName);
         Close();
-        EventController.ShowTipMessage(_peranet, "OK!");
+        EventController.ShowTipMessage(_parent, "OK!");
     }
 
     public void OnCancelClick()

@@ -37,9 +37,9 @@ public class FacilitySettingPanel:BasePopView
 
     public void InitBtns()
     {
-        Transform trans1 = _panel.transform.Find("Button_0");
-        Button btn1 = trans1.GetComponent<Button>();
-        btn1.onClick.AddListener(SwitchFacilityStatus);
+        Transform switchTrans = _panel.transform.Find("Button_0");
+        Button switchBtn = switchTrans.GetComponent<Button>();
+        switchBtn.onClick.AddListener(SwitchFacilityStatus);
     }
 
     // ------------- 按钮点击事件回调 -------------

@@ -67,7 +67,7 @@ public class GameMainLayer : BasePopView
     private UnityAction _operationHandler;
 
     // ------------- 控制组件 -------------
-    private Transform[] _quiciBtnArray;
+    private Transform[] _quickBtnArray;
     private Dictionary<int, ResPackCtrl> _resCtrlDic;
 
     // ------------- Debug 组件 -------------
@@ -100,7 +100,7 @@ public class GameMainLayer : BasePopView
         EventController.RegisterEventHandler(EventName.ShowTakeBtn, ShowTakeBtn);
         EventController.RegisterEventHandler(EventName.HideTakeBtn, HideTakeBtn);
         EventController.RegisterEventHandler(EventName.ShowOperationBtn, ShowOperationBtn);
-        EventController.RegisterEventHandler(EventName.HideOperationBtn, hideOperationBtn);
+        EventController.RegisterEventHandler(EventName.HideOperationBtn, HideOperationBtn);
 
         RefreshQuickPanel();
         RefreshShootPanel();
@@ -117,9 +117,9 @@ public class GameMainLayer : BasePopView
         _gameUIBehaviour = _layer.GetComponent<GameUIBehaviour>();
         _moveDragBehaviour = _layer.transform.Find("MoveDragPanel").GetComponent<TouchDragBehaviour>();
         _shootDragBehaviour = _layer.transform.Find("ShootDragPanel").GetComponent<TouchDragBehaviour>();
-        _moveDragBehaviour.SetDragPanelRadis(200f);
+        _moveDragBehaviour.SetDragPanelRadius(200f);
         _moveDragBehaviour.SetDragHandType(GameEnum.DragType.Single);
-        _shootDragBehaviour.SetDragPanelRadis(200f);
+        _shootDragBehaviour.SetDragPanelRadius(200f);
         Player player = PlayerController.GetInstance().Player;
         _shootDragBehaviour.SetDragHandType(player.GenShootDragType());
         _shootDragBehaviour.SetCancelEvent();
@@ -139,15 +139,15 @@ public class GameMainLayer : BasePopView
         Button attributeButton = _attributeBtn.GetComponent<Button>();
         attributeButton.onClick.AddListener(OnAttributeBtnClick);
 
-        _quiciBtnArray = new Transform[9];
-        for (int i = 0; i < 7; i++)
+        _quickBtnArray = new Transform[9];
+        for (int i = 0; i < GameEnum.ConstValue.QuickPackCount; i++)
         {
             Transform quickBtnTrans = _layer.transform.Find("QuickPanel/QuickBtn" + i.ToString());
             Button quickBtn = quickBtnTrans.GetComponent<Button>();
             int index = i;  // --- 用临时参数，传递 进 匿名函数
             quickBtn.onClick.RemoveAllListeners();
             quickBtn.onClick.AddListener(() => { OnQuickBtnClick(index); });
-            _quiciBtnArray[i] = quickBtnTrans;
+            _quickBtnArray[i] = quickBtnTrans;
         }
 
         _operationBtn = _layer.transform.Find("OperationButton");
@@ -158,8 +158,8 @@ public class GameMainLayer : BasePopView
         Button menuButton = _menuBtn.GetComponent<Button>();
         menuButton.onClick.AddListener(OnMenuBtnClick);
 
-        Text qiotBtnText = _layer.transform.Find("MenuButton/Text").GetComponent<Text>();
-        qiotBtnText.text = LocalizationTool.GetInstance().GetStringByKey(LocalizationKey.Menu);
+        Text menuBtnText = _layer.transform.Find("MenuButton/Text").GetComponent<Text>();
+        menuBtnText.text = LocalizationTool.GetInstance().GetStringByKey(LocalizationKey.Menu);
 
         _emptyLeftBtn = _layer.transform.Find("EmptyLeftBtn");
         Button emptyLeftBtn = _emptyLeftBtn.GetComponent<Button>();
@@ -618,8 +618,7 @@ public class GameMainLayer : BasePopView
         {
             _resCtrlDic = new Dictionary<int, ResPackCtrl>();
         }
-        Dictionary<int, Res> dic = SingleController<BackpackController>.GetInstance().GetModel().GetQuickRes();
-        for (int i = 0; i < 7; i++)
+        for (int i = 0; i < GameEnum.ConstValue.QuickPackCount; i++)
         {
             Res res = SingleController<BackpackController>.GetInstance().GetModel().GetResByType2Index(GameEnum.BackpackType.Quick, i);
             if (_resCtrlDic.ContainsKey(i))
@@ -632,7 +631,7 @@ public class GameMainLayer : BasePopView
                 resPackCtrl.Refresh(res);
                 _resCtrlDic.Add(i, resPackCtrl);
                 
-                resPackCtrl.GetUnityObj().transform.SetParent(_quiciBtnArray[i]);
+                resPackCtrl.GetUnityObj().transform.SetParent(_quickBtnArray[i]);
                 resPackCtrl.GetUnityObj().transform.localScale = Vector3.one;
                 LayoutUtil.LayoutParentCenter(resPackCtrl.GetUnityObj().transform, 0f, 0f);
             }
@@ -686,7 +685,7 @@ public class GameMainLayer : BasePopView
         _operationBtn.gameObject.SetActive(true);
     }
 
-    private void hideOperationBtn()
+    private void HideOperationBtn()
     {
         _operationBtn.gameObject.SetActive(false);
     }

@@ -12,16 +12,16 @@ public class LayoutUtil
 
 	public static void Layout(Transform view, float anchorX = 0.0f, float anchorY = 0.0f, float offsetX = 0.0f, float offsetY = 0.0f)
 	{
-		RectTransform rect = view.GetComponent<RectTransform>();
-		Rect rectTransform = rect.rect;
+		RectTransform rectTransform = view.GetComponent<RectTransform>();
+		Rect rect = rectTransform.rect;
 
 		Vector2 anchor = new Vector2(anchorX, anchorY);
-		rect.anchorMin = anchor;
-		rect.anchorMax = anchor;
+		rectTransform.anchorMin = anchor;
+		rectTransform.anchorMax = anchor;
 
-		Vector2 pivot = rect.pivot - new Vector2(anchorX, anchorY);
-		Vector2 position = new Vector2(offsetX + rectTransform.width * pivot.x, offsetY + rectTransform.height * pivot.y);
-		rect.anchoredPosition = position;
+		Vector2 pivot = rectTransform.pivot - new Vector2(anchorX, anchorY);
+		Vector2 position = new Vector2(offsetX + rect.width * pivot.x, offsetY + rect.height * pivot.y);
+		rectTransform.anchoredPosition = position;
 	}
 
 	public static void LayoutParentCenter(Transform view, float offsetX = 0.0f, float offsetY = 0.0f)
@@ -89,8 +89,7 @@ public class LayoutUtil
 
 	public static void SetSize(Transform view, int width, int height)
 	{
-        RectTransform rect = view.GetComponent<RectTransform>();
-        Rect rectTransform = rect.rect;
-        rect.sizeDelta = new Vector2(width, height);
+        RectTransform rectTransform = view.GetComponent<RectTransform>();
+        rectTransform.sizeDelta = new Vector2(width, height);
 	}
 }

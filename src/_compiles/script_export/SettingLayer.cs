@@ -5,14 +5,14 @@ using UnityEngine.UI;
 public class SettingLayer : BasePopView
 {
     GameObject _panel;
-    BasePopView _peranet;
+    BasePopView _parent;
     Text _languageLabel;
     
     Dropdown _languageDropDown;
 
     public SettingLayer(BasePopView parent) : base(parent, false)
     {
-        _peranet = parent;
+        _parent = parent;
         _panel = Object.Instantiate(Resources.Load(ResourceName.PFB_SETTINGPANEL, typeof(GameObject)), ContentPanel.transform) as GameObject;
 
         InitLeftOption();
@@ -46,10 +46,10 @@ public class SettingLayer : BasePopView
         _languageDropDown = languageNode.transform.Find("Dropdown").GetComponent<Dropdown>();
         
         List<Dropdown.OptionData> options = new List<Dropdown.OptionData>();
-        Dropdown.OptionData item1 = new Dropdown.OptionData(LocalizationTool.LanguageCn);
-        options.Add(item1);
-        Dropdown.OptionData item2 = new Dropdown.OptionData(LocalizationTool.LanguageEn);
-        options.Add(item2);
+        Dropdown.OptionData cnOption = new Dropdown.OptionData(LocalizationTool.LanguageCn);
+        options.Add(cnOption);
+        Dropdown.OptionData enOption = new Dropdown.OptionData(LocalizationTool.LanguageEn);
+        options.Add(enOption);
 
         _languageDropDown.options = options;
 

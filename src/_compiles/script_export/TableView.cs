@@ -143,7 +143,7 @@ public class TableView : BaseView
         }
 
         //calc cellIndex range
-        ClacCellIndexRange();
+        CalcCellIndexRange();
         Debug.Log("_startIndex:" + _startIndex + ",_endIndex:" + _endIndex);
 
         //update
@@ -164,18 +164,18 @@ public class TableView : BaseView
             _contentViewPos = _contentOffset.x;
         }
         //calc cellIndex range
-        ClacCellIndexRange();
+        CalcCellIndexRange();
 
         RefreshCellsViewByCtrl();
     }
 
     void RefreshCellsViewByCtrl()
     {
-        ReciecleNoUseCellCtrl();
+        RecycleNoUseCellCtrl();
         RefreshNewCellCtrlInRange();
     }
 
-    void RecircleAllCellCtrl()
+    void RecycleAllCellCtrl()
     {
         foreach (var item in _usedCellCtrlDic)
         {
@@ -190,7 +190,7 @@ public class TableView : BaseView
         _tempCellCtrlList.Clear();
     }
 
-    void ReciecleNoUseCellCtrl()
+    void RecycleNoUseCellCtrl()
     {
         foreach (KeyValuePair<int, CellBaseCtrl> item in _usedCellCtrlDic)
         {
@@ -208,7 +208,7 @@ public class TableView : BaseView
 
     void ReloadCellsViewByCtrl()
     {
-        RecircleAllCellCtrl();
+        RecycleAllCellCtrl();
         RefreshNewCellCtrlInRange();
     }
 
@@ -239,7 +239,7 @@ public class TableView : BaseView
         }
     }
 
-    void ClacCellIndexRange()
+    void CalcCellIndexRange()
     {
         float minPos = 0f;
         float maxPos = 0f;

@@ -12,14 +12,14 @@ public class TouchDragBehaviour : MonoBehaviour,IPointerDownHandler, IPointerUpH
     Vector2 _deltaValue = Vector2.zero;
 
     Vector2 _screenPos = Vector2.zero;
-    Vector2 _nomalDeltaVale = Vector2.zero;
+    Vector2 _normalDeltaValue = Vector2.zero;
     private float _radius = 1f;
     private float _touchDownRange = 100f; 
     private float _deltaMagnitude;
 
-    OnVector2Handler _touhDownHandler;
-    OnVector2Handler _touhDragHandler;
-    OnVector2Handler _touhUpHandler;
+    OnVector2Handler _touchDownHandler;
+    OnVector2Handler _touchDragHandler;
+    OnVector2Handler _touchUpHandler;
     OnVector2Handler _rockDownHandler;
     OnVector2Handler _rockDownLeftHandler;
     OnVector2Handler _rockDownRightHandler;
@@ -74,8 +74,8 @@ public class TouchDragBehaviour : MonoBehaviour,IPointerDownHandler, IPointerUpH
                 }
             }
             else {
-                if (_touhDragHandler != null) {
-                    _touhDragHandler(_screenPos);
+                if (_touchDragHandler != null) {
+                    _touchDragHandler(_screenPos);
                 }
                 if (_rockMoveHandler != null)
                 {
@@ -83,14 +83,14 @@ public class TouchDragBehaviour : MonoBehaviour,IPointerDownHandler, IPointerUpH
                 } 
             } 
             if (_selectHand != null) {
-                _nomalDeltaVale = _deltaValue.normalized; 
+                _normalDeltaValue = _deltaValue.normalized; 
                 if (_deltaValue.magnitude > _radius)
                 {
-                    LayoutUtil.LayoutParentCenter(_selectHand, _nomalDeltaVale.x*_radius, _nomalDeltaVale.y * _radius);
+                    LayoutUtil.LayoutParentCenter(_selectHand, _normalDeltaValue.x*_radius, _normalDeltaValue.y * _radius);
                 }
                 else {
                     _deltaMagnitude = _deltaValue.magnitude;
-                    LayoutUtil.LayoutParentCenter(_selectHand, _nomalDeltaVale.x * _deltaMagnitude, _nomalDeltaVale.y * _deltaMagnitude);
+                    LayoutUtil.LayoutParentCenter(_selectHand, _normalDeltaValue.x * _deltaMagnitude, _normalDeltaValue.y * _deltaMagnitude);
                 }
             }
         }
@@ -109,9 +109,9 @@ public class TouchDragBehaviour : MonoBehaviour,IPointerDownHandler, IPointerUpH
             {
                 case GameEnum.DragType.Empty:
                 case GameEnum.DragType.Single:
-                    if (_touhDownHandler != null)
+                    if (_touchDownHandler != null)
                     {
-                        _touhDownHandler(pointerEventData.position);
+                        _touchDownHandler(pointerEventData.position);
                     }
                     if (_rockDownHandler != null)
                     {
@@ -165,9 +165,9 @@ public class TouchDragBehaviour : MonoBehaviour,IPointerDownHandler, IPointerUpH
                 LayoutUtil.LayoutParentCenter(_selectHand, 0, 0);
             }
 
-            if (_touhUpHandler != null)
+            if (_touchUpHandler != null)
             {
-                _touhUpHandler(pointerEventData.position);
+                _touchUpHandler(pointerEventData.position);
             }
 
             if (_dragType == GameEnum.DragType.Couple)
@@ -203,9 +203,9 @@ public class TouchDragBehaviour : MonoBehaviour,IPointerDownHandler, IPointerUpH
         } 
     }
 
-    public void SetDragPanelRadis(float r)
+    public void SetDragPanelRadius(float radius)
     {
-        _radius = r;
+        _radius = radius;
     }
 
     public void SetDragHandType(GameEnum.DragType dragType)
@@ -266,17 +266,17 @@ public class TouchDragBehaviour : MonoBehaviour,IPointerDownHandler, IPointerUpH
 
     public void SetTouchDownHandler(OnVector2Handler handler)
     {
-        _touhDownHandler = handler;
+        _touchDownHandler = handler;
     }
 
     public void SetTouchDragHandler(OnVector2Handler handler)
     {
-        _touhDragHandler = handler;
+        _touchDragHandler = handler;
     }
 
     public void SetTouchUpHandler(OnVector2Handler handler)
     {
-        _touhUpHandler = handler;
+        _touchUpHandler = handler;
     }
 
     public void SetRockDownHandler(OnVector2Handler handler)

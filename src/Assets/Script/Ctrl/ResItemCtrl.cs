@@ -25,7 +25,6 @@ public class ResItemCtrl : BaseCtrl {
         _res = res;
         _spriteRender.sprite = SpriteTool.GetPackResSpriteById(res.Id);
         DebugPrintController.GetInstance().ShowPrint("Refresh Res Id:" + res.Id,LogType.Log);
-        GameEnum.ResType type = res.GetResType();
         _resCountLabel.text = res.Count.ToString();
     }
 }

@@ -150,8 +150,6 @@ public class BackpackLayer : BasePopView {
 
     private void TouchUpHandler(Vector2 vector2) {
         if (_selectResCtrl != null) {
-            Vector2 localPos = Vector2.zero;
-            RectTransformUtility.ScreenPointToLocalPointInRectangle(_layer.GetComponent<RectTransform>(),vector2, null, out localPos);
             Res selectRes = SingleController<BackpackController>.GetInstance().GetModel().GetResByType2Index(_selectType,_selectIndex);
             ResPackCtrl upResCtrl = GetTouchUpResCtrl(vector2,_selectResCtrl);
             if (_targetIndex == -1) {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 public class CraftPanel: BaseView {
 
-    private const int resCount = 5;
+    private const int resCount = GameEnum.ConstValue.CraftPackCount;
     private Transform[] _resContainer;
     private Dictionary<int,ResPackCtrl> _resCtrlDic;
     public CraftPanel(Transform parent) {
@@ -25,7 +25,7 @@ public class CraftPanel: BaseView {
     
     private void InitRes() {
        Dictionary<int,Res>  craftRes = SingleController<BackpackController>.GetInstance().GetModel().GetCraftRes();
-        for (int i = 0;i < 5;i++) {
+        for (int i = 0;i < resCount;i++) {
             if (craftRes.ContainsKey(i)) {
                 //有物品
                 Res res = craftRes[i];
@@ -107,7 +107,6 @@ public class CraftPanel: BaseView {
                 key[i] = -1;
             }
         }
-        string keyString = RecipeCfg.GenStringKey(key,GameEnum.RecipeType.Normal);
         SingleController<BackpackController>.GetInstance().Convert(key);
     }
 

@@ -35,19 +35,19 @@ public class PlanetBehaviour : MonoBehaviour {
         Vector2 partPos = gameObject.transform.position;
         Vector2 totalForce = Vector2.zero; //计算出来的全部力
 
-        List<PlantInfo> lisdata = PlanetController.GetInstance().PlanetInfos;
+        List<PlantInfo> planetInfos = PlanetController.GetInstance().PlanetInfos;
 
-        foreach(PlantInfo tempP in lisdata)
+        foreach(PlantInfo planetInfo in planetInfos)
         {
-            if (tempP == _info) {
+            if (planetInfo == _info) {
 
                 continue;
             }
             // 计算
-            Vector2 forceDir = tempP.P - partPos;
+            Vector2 forceDir = planetInfo.P - partPos;
             float forceDis = Vector2.SqrMagnitude(forceDir);
 
-            float dirF = tempP.M / forceDis;
+            float dirF = planetInfo.M / forceDis;
             totalForce += dirF * forceDir.normalized;
         }
 

@@ -76,17 +76,16 @@ public class TestFlyBehaviour :MonoBehaviour {
 
     Vector2 GenForceByPosition()
     {
-        Vector2 partPos = (Vector2)gameObject.transform.position;
         Vector2 totalForce = Vector2.zero; //计算出来的全部力
 
-        List<PlantInfo> lisdata = PlanetController.GetInstance().PlanetInfos;
+        List<PlantInfo> planetInfos = PlanetController.GetInstance().PlanetInfos;
 
-        foreach(PlantInfo tempP in lisdata)
+        foreach(PlantInfo planetInfo in planetInfos)
         {
-            Vector2 forceDir = tempP.P - _rb.position;
+            Vector2 forceDir = planetInfo.P - _rb.position;
             float forceDis = forceDir.sqrMagnitude;
 
-            float dirF = tempP.M / forceDis;
+            float dirF = planetInfo.M / forceDis;
             totalForce +=  dirF * forceDir.normalized;
         }
 

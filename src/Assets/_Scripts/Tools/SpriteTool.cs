@@ -45,7 +45,7 @@ public static class SpriteTool
     {
         if(_debugAtlas == null)
         {
-            _debugAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_DEBUG) as SpriteAtlas;
+            _debugAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_DEBUG);
         }
         return _debugAtlas.GetSprite("DebugGrid");
     }
@@ -86,7 +86,7 @@ public static class SpriteTool
         int spriteIndex = GetGroundSpriteIndex(x, y);
         if(_testGroundAtlas == null)
         {
-            _testGroundAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_TESTGROUND) as SpriteAtlas;
+            _testGroundAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_TESTGROUND);
         }
         return _testGroundAtlas.GetSprite("TestGroundBig0_" + spriteIndex);
     }
@@ -96,7 +96,7 @@ public static class SpriteTool
     {
         if (_map_floorAtlas == null)
         {
-            _map_floorAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_MAP_FLOOR) as SpriteAtlas;
+            _map_floorAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_MAP_FLOOR);
         }
         return _map_floorAtlas.GetSprite("FloorSprite_" + id);
     }
@@ -106,7 +106,7 @@ public static class SpriteTool
     {
         if (_map_wallAtlas == null)
         {
-            _map_wallAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_MAP_WALL) as SpriteAtlas;
+            _map_wallAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_MAP_WALL);
         }
         return _map_wallAtlas.GetSprite("Wall_" + id + "_" + index);
     }
@@ -116,7 +116,7 @@ public static class SpriteTool
     {
         if (_map_rockAtlas == null)
         {
-            _map_rockAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_MAP_ROCK) as SpriteAtlas;
+            _map_rockAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_MAP_ROCK);
         }
         return _map_rockAtlas.GetSprite("Rock_8001_" + index);
     }
@@ -126,7 +126,7 @@ public static class SpriteTool
     {
         if (_map_rockAtlas == null)
         {
-            _map_rockAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_MAP_ROCK) as SpriteAtlas;
+            _map_rockAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_MAP_ROCK);
         }
         return _map_rockAtlas.GetSprite("RockSymbol_" + id);
     }
@@ -136,9 +136,9 @@ public static class SpriteTool
     {
         if (_map_facilityAtlas == null)
         {
-            _map_facilityAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_MAP_FACILITY) as SpriteAtlas;
+            _map_facilityAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_MAP_FACILITY);
         }
-        return _map_facilityAtlas.GetSprite("Facility_" + id);
+        return _map_facilityAtlas.GetSprite(ConstString.FacilitySpritePrefix + id);
     }
 
     //获得物品栏-地板ById
@@ -146,7 +146,7 @@ public static class SpriteTool
     {
         if (_pack_floorAtlas == null)
         {
-            _pack_floorAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_FLOOR) as SpriteAtlas;
+            _pack_floorAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_FLOOR);
         }
         return _pack_floorAtlas.GetSprite("Pack_Floor_" + id);
     }
@@ -156,7 +156,7 @@ public static class SpriteTool
     {
         if (_pack_wallAtlas == null)
         {
-            _pack_wallAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_WALL) as SpriteAtlas;
+            _pack_wallAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_WALL);
         }
         return _pack_wallAtlas.GetSprite("Pack_Wall_" + id);
     }
@@ -166,7 +166,7 @@ public static class SpriteTool
     {
         if (_pack_rockAtlas == null)
         {
-            _pack_rockAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_ROCK) as SpriteAtlas;
+            _pack_rockAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_ROCK);
         }
         return _pack_rockAtlas.GetSprite("Pack_Rock_" + id);
     }
@@ -176,7 +176,7 @@ public static class SpriteTool
     {
         if (_pack_facilityAtlas == null)
         {
-            _pack_facilityAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_FACILITY) as SpriteAtlas;
+            _pack_facilityAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_FACILITY);
         }
         return _pack_facilityAtlas.GetSprite("Pack_Facility_" + id);
     }
@@ -186,7 +186,7 @@ public static class SpriteTool
     {
         if (_pack_weaponAtlas == null)
         {
-            _pack_weaponAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_WEAPON) as SpriteAtlas;
+            _pack_weaponAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_WEAPON);
         }
         return _pack_weaponAtlas.GetSprite("Weapon_" + id);
     }
@@ -196,7 +196,7 @@ public static class SpriteTool
     {
         if (_pack_shieldAtlas == null)
         {
-            _pack_shieldAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_SHIELD) as SpriteAtlas;
+            _pack_shieldAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_SHIELD);
         }
         return _pack_shieldAtlas.GetSprite("Shield_" + id);
     }
@@ -206,7 +206,7 @@ public static class SpriteTool
     {
         if (_pack_equipmentAtlas == null)
         {
-            _pack_equipmentAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_EQUIPMENT) as SpriteAtlas;
+            _pack_equipmentAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_EQUIPMENT);
         }
         return _pack_equipmentAtlas.GetSprite("Equip_" + id);
     }
@@ -216,7 +216,7 @@ public static class SpriteTool
     {
         if (_pack_foodAtlas == null)
         {
-            _pack_foodAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_FOOD) as SpriteAtlas;
+            _pack_foodAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_FOOD);
         }
         return _pack_foodAtlas.GetSprite("Food_" + id);
     }
@@ -227,9 +227,9 @@ public static class SpriteTool
     {
         if (_pack_rawMaterialAtlas == null)
         {
-            _pack_rawMaterialAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_RAWMATERIAL) as SpriteAtlas;
+            _pack_rawMaterialAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PACK_RAWMATERIAL);
         }
-        return _pack_rawMaterialAtlas.GetSprite("RawMaterial_" + id);
+        return _pack_rawMaterialAtlas.GetSprite(ConstString.RawMaterialSpritePrefix + id);
     }
 
     //获取人物-身体
@@ -237,7 +237,7 @@ public static class SpriteTool
     {
         if (_person_bodyAtlas == null)
         {
-            _person_bodyAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PERSON_BODY) as SpriteAtlas;
+            _person_bodyAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PERSON_BODY);
         }
         return _person_bodyAtlas.GetSprite("Body_" + id);
     }
@@ -247,7 +247,7 @@ public static class SpriteTool
     {
         if (_person_faceAtlas == null)
         {
-            _person_faceAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PERSON_FACE) as SpriteAtlas;
+            _person_faceAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PERSON_FACE);
         }
         return _person_faceAtlas.GetSprite("Face_" + id);
     }
@@ -257,7 +257,7 @@ public static class SpriteTool
     {
         if (_person_footAtlas == null)
         {
-            _person_footAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PERSON_FOOT) as SpriteAtlas;
+            _person_footAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PERSON_FOOT);
         }
         return _person_footAtlas.GetSprite("Foot_" + id);
     }
@@ -267,7 +267,7 @@ public static class SpriteTool
     {
         if (_person_equipmentAtlas == null)
         {
-            _person_equipmentAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PERSON_EQUIPMENT) as SpriteAtlas;
+            _person_equipmentAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_PERSON_EQUIPMENT);
         }
         return _person_equipmentAtlas.GetSprite("Person_Equip_" + id);
     }
@@ -355,7 +355,7 @@ public static class SpriteTool
     {
         if(_editAtlas == null)
         {
-            _editAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_EDIT) as SpriteAtlas;
+            _editAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_EDIT);
         }
         return _editAtlas.GetSprite("Edit_1");
     }
@@ -364,7 +364,7 @@ public static class SpriteTool
     {
         if (_editAtlas == null)
         {
-            _editAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_EDIT) as SpriteAtlas;
+            _editAtlas = Resources.Load<SpriteAtlas>(ResourceName.ATLAS_EDIT);
         }
         return _editAtlas.GetSprite("Edit_0");
     }

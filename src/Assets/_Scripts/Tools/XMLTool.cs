@@ -25,7 +25,7 @@ public class XMLTool
     public static void ReadXMLByPath(string fileName, OnReadXmlCallBack handler = null)
     {
         DebugPrintController.GetInstance().ShowPrint("移动平台", LogType.Log);
-        AppMain.GetMainBehaviour().StartCoroutine(LoadXmlDocRequst(fileName, handler));
+        AppMain.GetMainBehaviour().StartCoroutine(LoadXmlDocRequest(fileName, handler));
     }
 
     /// <summary>
@@ -69,14 +69,14 @@ public class XMLTool
     /// <param name="fileName"></param>
     /// <param name="handler"></param>
     /// <returns></returns>
-    private static IEnumerator LoadXmlDocRequst(string fileName, OnReadXmlCallBack handler)
+    private static IEnumerator LoadXmlDocRequest(string fileName, OnReadXmlCallBack handler)
     {
         _isReadDone = false;
         string filePath = Path.Combine(Application.streamingAssetsPath, fileName);
         DebugPrintController.GetInstance().ShowPrint("读取" + filePath, LogType.Log);
-        UnityWebRequest quest = UnityWebRequest.Get(filePath);
-        yield return quest.SendWebRequest();
-        if (quest.isNetworkError || quest.isHttpError)
+        UnityWebRequest request = UnityWebRequest.Get(filePath);
+        yield return request.SendWebRequest();
+        if (request.isNetworkError || request.isHttpError)
         {
             DebugPrintController.GetInstance().ShowPrint("读取失败", LogType.Log);
             _curXmlDoc = null;
@@ -86,7 +86,7 @@ public class XMLTool
         {
             XmlDocument doc = new XmlDocument();
             doc.XmlResolver = null;
-            doc.LoadXml(quest.downloadHandler.text);
+            doc.LoadXml(request.downloadHandler.text);
             _curXmlDoc = doc;
             _isReadDone = true;
             if (handler != null)

@@ -4,11 +4,11 @@ using UnityEngine.UI;
 public class DeadTipLayer : BasePopView
 {
     private GameObject _panel;
-    private BasePopView _peranet;
+    private BasePopView _parent;
 
     public DeadTipLayer(BasePopView parent) : base(parent, false)
     {
-        _peranet = parent;
+        _parent = parent;
         _panel = MonoBehaviour.Instantiate(Resources.Load(ResourceName.PFB_DEADTIPPANEL, typeof(GameObject)), ContentPanel.transform) as GameObject;
         if (_panel == null)
         {

@@ -5,7 +5,7 @@ using UnityEngine;
 public class EquipPanel : BaseView
 {
     //背包格子数
-    private const int resCount = 4;
+    private const int resCount = GameEnum.ConstValue.EquipPackCount;
     private Transform[] _resContainer;
     private Dictionary<int, ResPackCtrl> _resCtrlDic;
     public EquipPanel(Transform parent)

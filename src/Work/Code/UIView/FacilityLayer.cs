@@ -124,10 +124,10 @@ public class FacilityLayer : BasePopView
     {
         Vector2 localPoint = Vector2.zero;
         RectTransformUtility.ScreenPointToLocalPointInRectangle(_layer.GetComponent<RectTransform>(), vector2, null, out localPoint);
-        ResPackCtrl selectRes = GetTouchDownResCtrl(vector2);
-        if (selectRes != null)
+        ResPackCtrl touchResCtrl = GetTouchDownResCtrl(vector2);
+        if (touchResCtrl != null)
         {
-            _selectResCtrl = selectRes;
+            _selectResCtrl = touchResCtrl;
             _selectResCtrl.GetUnityObj().transform.SetParent(_layer.transform);
             _selectResCtrl.GetUnityObj().transform.localPosition = localPoint;
         }
@@ -151,9 +151,6 @@ public class FacilityLayer : BasePopView
     {
         if (_selectResCtrl != null)
         {
-            Vector2 localPoint = Vector2.zero;
-            RectTransformUtility.ScreenPointToLocalPointInRectangle(_layer.GetComponent<RectTransform>(), vector2, null, out localPoint);
-
             Res selectRes = GetResByType2Index(_selectType, _selectIndex);
             if(_facility == null)
             {
@@ -162,7 +159,7 @@ public class FacilityLayer : BasePopView
                 _selectResCtrl = null;
                 return;
             }
-            ResPackCtrl exceptCtrl = GetTouchUpResCtrl(vector2, _selectResCtrl);
+            ResPackCtrl upResCtrl = GetTouchUpResCtrl(vector2, _selectResCtrl);
             if(_targetIndex == -1) //无目标坐标，丢弃资源
             {
                 if(IsTouchIn(vector2))
@@ -174,9 +171,9 @@ public class FacilityLayer : BasePopView
                     DropRes(selectRes);
                 }
             }
-            else if(exceptCtrl != null)  //目标坐标存在资源，交换资源
+            else if(upResCtrl != null)  //目标坐标存在资源，交换资源
             {
-                _targetResCtrl = exceptCtrl;
+                _targetResCtrl = upResCtrl;
                 Res targetRes = GetResByType2Index(_targetType, _targetIndex);
                 //目标可接受原始格子的资源，原始格子可接受目标资源
                 if (CanResPutTargetPos(targetRes, _selectType, _selectIndex) && CanResPutTargetPos(selectRes, _targetType, _targetIndex))

@@ -89,8 +89,8 @@ public class PackPanel : BaseView
 
     private Vector2 GetResPosByIndex(int index)
     {
-        int row = index / 9;
-        int col = index % 9;
+        int row = index / GameEnum.ConstValue.PackColCount;
+        int col = index % GameEnum.ConstValue.PackColCount;
         Vector2 pos = new Vector2(col * 74, (-row) * 74);
         return pos;
     }

@@ -5,7 +5,7 @@ using UnityEngine;
 public class QuickPanel : BaseView
 {
     //背包格子数
-    private const int resCount = 7;
+    private const int resCount = GameEnum.ConstValue.QuickPackCount;
     private Transform[] _resContainer;
     private Dictionary<int, ResPackCtrl> _resCtrlDic;
     public QuickPanel(Transform parent)

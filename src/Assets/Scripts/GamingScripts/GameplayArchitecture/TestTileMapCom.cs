@@ -25,21 +25,21 @@ public class TestTileMapCom : MonoBehaviour
         }
         if (y % 2 == 0)
         {
-            for (int AX = x - 1; AX <= x; AX++)
+            for (int neighborX = x - 1; neighborX <= x; neighborX++)
             {
-                for (int AY = y - 1; AY <= y + 1; AY += 2)
+                for (int neighborY = y - 1; neighborY <= y + 1; neighborY += 2)
                 {
-                    SetTile(AX, AY);
+                    SetTile(neighborX, neighborY);
                 }
             }
         }
         else
         {
-            for (int AX = x; AX <= x + 1; AX++)
+            for (int neighborX = x; neighborX <= x + 1; neighborX++)
             {
-                for (int AY = y - 1; AY <= y + 1; AY += 2)
+                for (int neighborY = y - 1; neighborY <= y + 1; neighborY += 2)
                 {
-                    SetTile(AX, AY);
+                    SetTile(neighborX, neighborY);
                 }
             }
         }

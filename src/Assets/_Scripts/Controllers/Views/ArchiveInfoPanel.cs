@@ -23,9 +23,9 @@ public class ArchiveInfoPanel : BasePopView
         ArchiveController.GetInstance().InitArchiveData();
         _tableView = new TableView(ContentPanel.transform);
         _tableView.SetCtrlHandler(new TableCellCtrlAtIndexHandler(TableCellCtrlAtIndex), new TableCellCountHandler(TableCellCount));
-        int w = 680;
-        int h = (int)(AppController.UiHeight - 400);
-        _tableView.InitTableView(new Vector2(w , h), new Vector2(w , 48), 0, TableViewType.Vertical);
+        int width = 680;
+        int height = (int)(AppController.UiHeight - 400);
+        _tableView.InitTableView(new Vector2(width , height), new Vector2(width , 48), 0, TableViewType.Vertical);
         _tableView.ReloadTable(false);
         LayoutUtil.LayoutParentCenter(_tableView.GetGameObject().transform, 0, 0);
     }
@@ -73,8 +73,7 @@ public class ArchiveInfoPanel : BasePopView
 
     public ArchiveItemCtrl GenNewArchiveCellCtrl(GameObject contentPanel)
     {
-        ArchiveItemCtrl cell = new ArchiveItemCtrl(contentPanel);
-        return cell;
+        return new ArchiveItemCtrl(contentPanel);
     }
     #endregion
 
@@ -105,7 +104,7 @@ public class ArchiveItemCtrl : CellBaseCtrl
     public static string str_nameLoadText = "ArchiveLoad/Text";
     public static string str_nameDeleteBtn = "ArchiveDelete";
     public static string str_nameDeleteText = "ArchiveDelete/Text";
-    public static string str_nameConverteBtn = "ArchiveConvert";
+    public static string str_nameConvertBtn = "ArchiveConvert";
 
     public ArchiveItemCtrl(GameObject contentPanel)
     {
@@ -137,7 +136,7 @@ public class ArchiveItemCtrl : CellBaseCtrl
 
     }
 
-    private void LoadGameArchive(string str)
+    private void LoadGameArchive(string fileName)
     {
         GameController.GetInstance().LoadGame(_archive.ArchiveFileInfo.Name);
     }

@@ -7,8 +7,8 @@ public class TestCrossCom : MonoBehaviour
     void Start()
     {
 
-        CalcRoadData tempVec = new CalcRoadData(GameEnum.MonsterMoveType.AttackMove, Vector2Int.zero, Vector2Int.zero, 1);
+        CalcRoadData calcRoadData = new CalcRoadData(GameEnum.MonsterMoveType.AttackMove, Vector2Int.zero, Vector2Int.zero, 1);
 
-        tempVec.TestCheckLineCrossVector(new Vector2Int(1, 5), new Vector2Int(3, 2));
+        calcRoadData.TestCheckLineCrossVector(new Vector2Int(1, 5), new Vector2Int(3, 2));
     }
 }

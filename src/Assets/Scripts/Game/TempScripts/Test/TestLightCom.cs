@@ -24,11 +24,11 @@ public class TestLightCom : MonoBehaviour {
         go.transform.SetParent(gameObject.transform);
 
         go.name = "plane";
-        MeshFilter m = go.AddComponent<MeshFilter>();
-        MeshRenderer r = go.AddComponent<MeshRenderer>();
-        r.material = _m;
+        MeshFilter meshFilter = go.AddComponent<MeshFilter>();
+        MeshRenderer meshRenderer = go.AddComponent<MeshRenderer>();
+        meshRenderer.material = _m;
 
-        _mesh = m.mesh;
+        _mesh = meshFilter.mesh;
     }
 
 
@@ -79,21 +79,21 @@ public class TestLightCom : MonoBehaviour {
 
         _mesh.vertices = verArray;
 
-        int[] tempInt = new int[36 * 3];
+        int[] triangles = new int[36 * 3];
         int index = 0;
 
         int arrayPos = 0;
         while (index < 36)
         {
-            tempInt[arrayPos] = 0;
-            tempInt[arrayPos + 1] = GetTriangleP1(index);
-            tempInt[arrayPos + 2] = GetTriangleP2(index);
+            triangles[arrayPos] = 0;
+            triangles[arrayPos + 1] = GetTriangleP1(index);
+            triangles[arrayPos + 2] = GetTriangleP2(index);
 
             index++;
             arrayPos += 3;
         }
 
-        _mesh.triangles = tempInt;
+        _mesh.triangles = triangles;
 
         Vector2[] uvArray = new Vector2[37];
 
@@ -129,21 +129,21 @@ public class TestLightCom : MonoBehaviour {
 
         _mesh.vertices = verArray;
 
-        int[] tempInt = new int[36 * 3];
+        int[] triangles = new int[36 * 3];
         int index = 0;
 
         int arrayPos = 0;
         while (index < 36)
         {
-            tempInt[arrayPos] = 0;
-            tempInt[arrayPos + 1] = GetTriangleP1(index);
-            tempInt[arrayPos + 2] = GetTriangleP2(index);
+            triangles[arrayPos] = 0;
+            triangles[arrayPos + 1] = GetTriangleP1(index);
+            triangles[arrayPos + 2] = GetTriangleP2(index);
 
             index++;
             arrayPos += 3;
         }
 
-        _mesh.triangles = tempInt;
+        _mesh.triangles = triangles;
 
         Vector2[] uvArray = new Vector2[37];
 

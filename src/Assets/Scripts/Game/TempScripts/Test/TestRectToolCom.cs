@@ -32,7 +32,7 @@ public class TestRectToolCom : MonoBehaviour
                 rt.anchoredPosition = v;
             }   
         }
-        Vector3 temPVec3 = _mainCamera.ScreenToWorldPoint(Input.mousePosition);
-       Debug.Log("retPos:" + temPVec3.ToString() + " _____ InputPos:" + Input.mousePosition.ToString());
+        Vector3 worldPos = _mainCamera.ScreenToWorldPoint(Input.mousePosition);
+       Debug.Log("retPos:" + worldPos.ToString() + " _____ InputPos:" + Input.mousePosition.ToString());
     }
 }

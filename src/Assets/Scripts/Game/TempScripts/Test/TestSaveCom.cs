@@ -27,11 +27,7 @@ public class TestSaveCom : MonoBehaviour
         }
        
 
-        string protPath = ConstString.ArchivesPath + "/TestSave.arc";
-
-        string[] aa = new string[] {"hello1","world2" };
-
-        List<string> tempList = new List<string>();
+        string archivePath = ConstString.ArchivesPath + "/TestSave.arc";
 
         TestPerson p1 = new TestPerson("p1");
         TestPerson p2 = new TestPerson("p2");
@@ -87,7 +83,7 @@ public class TestSaveCom : MonoBehaviour
 
         List<string> saveJson = BuildArchiveJson(testItems);
 
-        File.WriteAllLines(protPath, saveJson.ToArray());
+        File.WriteAllLines(archivePath, saveJson.ToArray());
     }
 
     public List<string> BuildArchiveJson(List<TestItem> testItems)
@@ -113,11 +109,11 @@ public class TestSaveCom : MonoBehaviour
             return;
         }
 
-        string[] aa = File.ReadAllLines(archivePath);
+        string[] lines = File.ReadAllLines(archivePath);
 
-        foreach (string bb in aa)
+        foreach (string line in lines)
         {
-            TestItem response = JsonUtility.FromJson<TestItem>(bb);
+            TestItem response = JsonUtility.FromJson<TestItem>(line);
             Debug.LogWarning("tempItem:" + response._classType + "," + response._hashKey);
 
             TestItem tempItem = null;
@@ -125,22 +121,22 @@ public class TestSaveCom : MonoBehaviour
             switch (response._classType)
             {
                 case ClassType.Person:
-                    tempItem = JsonUtility.FromJson<TestPerson>(bb);
+                    tempItem = JsonUtility.FromJson<TestPerson>(line);
                     break;
                 case ClassType.Tile:
-                    tempItem = JsonUtility.FromJson<TestTile>(bb);
+                    tempItem = JsonUtility.FromJson<TestTile>(line);
                     break;
                 case ClassType.Action:
-                    tempItem = JsonUtility.FromJson<TestAction>(bb);
+                    tempItem = JsonUtility.FromJson<TestAction>(line);
                     break;
                 case ClassType.ActionItem:
 
                     break;
                 case ClassType.MoveActionItem:
-                    tempItem = JsonUtility.FromJson<TestMoveActionItem>(bb);
+                    tempItem = JsonUtility.FromJson<TestMoveActionItem>(line);
                     break;
                 case ClassType.PutActionItem:
-                    tempItem = JsonUtility.FromJson<TestPutActionItem>(bb);
+                    tempItem = JsonUtility.FromJson<TestPutActionItem>(line);
                     break;
                 default:
                     break;
