@@ -527,7 +527,7 @@ public class GameMainLayer : BasePopView
                 tileRes.SetCount(leftCount);
             }
 
-            EventController.TriggerEvent(EventName.RefreshMapResEvnet, mapTile);
+            EventController.TriggerEvent(EventName.RefreshMapResEvent, mapTile);
         }
         else
         {

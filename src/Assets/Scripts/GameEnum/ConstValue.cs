@@ -71,8 +71,8 @@ namespace GameEnum
         public const float PerlinScale = 5f;
         public const float PerlinLevelSeed = 123.5f;
         public const float PerlinRockSeed = 7578.2f;
-        public const float PrelinWallSeed = 857.3f;
-        public const float PrelinFloorSeed = 3.9f;
+        public const float PerlinWallSeed = 857.3f;
+        public const float PerlinFloorSeed = 3.9f;
         public const float PerlinTileSeed = 34.7f;
 
         //背包摆放，贴靠左上，先行后列

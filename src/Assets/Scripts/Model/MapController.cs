@@ -125,22 +125,22 @@ public class MapController {
 
     public void AddRes(Res res, MapTile mapTile) {
         _model.AddRes(res, mapTile);
-        EventController.TriggerEvent(EventName.RefreshMapResEvnet, mapTile);
+        EventController.TriggerEvent(EventName.RefreshMapResEvent, mapTile);
     }
 
     public void AddFacility(Facility facility, MapTile mapTile) {
         mapTile.SetFacility(facility);
-        EventController.TriggerEvent(EventName.RefreshMapTileEvnet, mapTile);
+        EventController.TriggerEvent(EventName.RefreshMapTileEvent, mapTile);
     }
 
     public void AddWall(Wall wall, MapTile mapTile) {
         mapTile.SetWall(wall);
-        EventController.TriggerEvent(EventName.RefreshWallChangeEvnet, mapTile);
+        EventController.TriggerEvent(EventName.RefreshWallChangeEvent, mapTile);
     }
 
     public void AddFloor(Floor floor, MapTile mapTile) {
         mapTile.SetFloor(floor);
-        EventController.TriggerEvent(EventName.RefreshMapTileEvnet, mapTile);
+        EventController.TriggerEvent(EventName.RefreshMapTileEvent, mapTile);
     }
 
     public void AddPlayerToGrid(Player player) {

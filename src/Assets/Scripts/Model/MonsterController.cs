@@ -22,7 +22,7 @@ public class MonsterController {
     public void CheckRunningPerson() {
         List<AIPerson> list = GetModel().CheckRunningPerson();
         foreach(AIPerson monster in list) {
-            EventController.TriggerEvent(EventName.RemoveMapPersonEvnet, monster);
+            EventController.TriggerEvent(EventName.RemoveMapPersonEvent, monster);
             Debug.Log("销毁Monster View");
         }
     }
@@ -46,7 +46,7 @@ public class MonsterController {
 
     public void KillPerson(AIPerson person) {
         GetModel().KillPerson(person);
-        EventController.TriggerEvent(EventName.RemoveMapPersonEvnet, person);
+        EventController.TriggerEvent(EventName.RemoveMapPersonEvent, person);
         Res res = person.GenDrop();
         if(res!=null) {
             MapTile mapTile = SingleController<MapController>.GetInstance().GetModel().GetMapTileByLocation(person.TilePos.x, person.TilePos.y);

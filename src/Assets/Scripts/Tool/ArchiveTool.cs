@@ -20,8 +20,8 @@ public static class ArchiveTool{
 
             switch (archiveItem.ArchiveType) {
                 case GameEnum.GameArchiveType.VersionInfo:
-                    VersionInfo versionInfor = JsonUtility.FromJson<VersionInfo>(item);
-                    GameController.GetInstance().SetVersionInfo(versionInfor);
+                    VersionInfo versionInfo = JsonUtility.FromJson<VersionInfo>(item);
+                    GameController.GetInstance().SetVersionInfo(versionInfo);
                     break;
                 case GameEnum.GameArchiveType.SeedInfo:
                     SeedInfo seedInfo = JsonUtility.FromJson<SeedInfo>(item);

@@ -16,7 +16,7 @@ public static class EventName
     public static string UpLeftShootEvent = "UpLeftShootEvent";
     public static string UpRightShootEvent = "UpRightShootEvent";
     
-    public static string OperatioBtnClickEvent = "OperatioBtnClickEvent";
+    public static string OperationBtnClickEvent = "OperationBtnClickEvent";
     public static string BtnClickEvent = "BtnClickEvent";
     public static string QuickBtnClickEvent = "QuickBtnClickEvent";
     
@@ -24,12 +24,12 @@ public static class EventName
     public static string RefreshShootPanel = "RefreshShootPanel";
     public static string RefreshOperationBtn = "RefreshOperationBtn";
     
-    public static string RefreshMapTileEvnet = "RefreshMapTileEvnet";
-    public static string RefreshWallChangeEvnet = "RefreshWallChangeEvnet";
-    public static string RefreshRockChangeEvnet = "RefreshRockChangeEvnet";
-    public static string RefreshMapResEvnet = "RefreshMapResEvnet";
+    public static string RefreshMapTileEvent = "RefreshMapTileEvent";
+    public static string RefreshWallChangeEvent = "RefreshWallChangeEvent";
+    public static string RefreshRockChangeEvent = "RefreshRockChangeEvent";
+    public static string RefreshMapResEvent = "RefreshMapResEvent";
     public static string RefreshTileInfo = "RefreshTileInfo";
-    public static string RemoveMapPersonEvnet = "RemoveMapPersonEvnet";
+    public static string RemoveMapPersonEvent = "RemoveMapPersonEvent";
     public static string ConvertResSuccess = "ConvertResSuccess";
 
     public static string SubHp = "SubHp";

@@ -82,7 +82,7 @@ public class UIController
 
     public void OnOperationBtnClick()
     {
-        EventController.TriggerEvent(EventName.OperatioBtnClickEvent);
+        EventController.TriggerEvent(EventName.OperationBtnClickEvent);
     }
 
     public void OnMoveDrag(Vector2 vector)

@@ -260,9 +260,9 @@ public static class AttackActionHelper
                 }
                 attackActionInfo.targetAngleZ = 0f;
 
-                float slachRange = cfg.AttackRange;
+                float slashRange = cfg.AttackRange;
                 Vector2 tempDir = GameMathTool.GetDirByAngle(attackActionInfo.startAngleZ + GameEnum.ConstValue.WeaponAngleOffset);
-                attackActionInfo.startPos = new Vector3(tempDir.x, tempDir.y, 0f).normalized * slachRange;
+                attackActionInfo.startPos = new Vector3(tempDir.x, tempDir.y, 0f).normalized * slashRange;
                 attackActionInfo.targetPos = new Vector3(0f, 0f, 0f);
                 break;
             case GameEnum.AttackType.Removte:

@@ -57,11 +57,11 @@ public class GameMapGrid
 
         _debugTileMap = _mapGrid.transform.Find("MapTileGrid/DebugTileMap").GetComponent<Tilemap>();
 
-        EventController.RegisterEventHandler(EventName.RefreshMapResEvnet, RefreshResOnGrid);
-        EventController.RegisterEventHandler(EventName.RefreshMapTileEvnet, RefreshTileOnGrid);
-        EventController.RegisterEventHandler(EventName.RefreshWallChangeEvnet, RefreshWallChangeOnGrid);
-        EventController.RegisterEventHandler(EventName.RefreshRockChangeEvnet, RefreshRockChangeOnGrid);
-        EventController.RegisterEventHandler(EventName.RemoveMapPersonEvnet, RemoveAIPersonOnGrid);
+        EventController.RegisterEventHandler(EventName.RefreshMapResEvent, RefreshResOnGrid);
+        EventController.RegisterEventHandler(EventName.RefreshMapTileEvent, RefreshTileOnGrid);
+        EventController.RegisterEventHandler(EventName.RefreshWallChangeEvent, RefreshWallChangeOnGrid);
+        EventController.RegisterEventHandler(EventName.RefreshRockChangeEvent, RefreshRockChangeOnGrid);
+        EventController.RegisterEventHandler(EventName.RemoveMapPersonEvent, RemoveAIPersonOnGrid);
         shadowArray = new bool[8];
         neighborArray = new bool[8];
     }

@@ -7,7 +7,7 @@ public class AttackCtrl : BaseCtrl
     public static Object _slashAttackPrefab;
     public static Object _remoteAttackPrefab;
     public static Object _digAttackPrefab;
-    public static Object _disassemebleAttackPrefab;
+    public static Object _disassembleAttackPrefab;
  
     private BulletBehaviour _bulletBehaviour;
     private SpriteRenderer _spriteRender;
@@ -50,7 +50,7 @@ public class AttackCtrl : BaseCtrl
                 _bulletBehaviour.SetLength(_attack.Cfg.AttackRange);
                 break;
             case GameEnum.AttackType.Disassemble:
-                _gameObject = Object.Instantiate(_disassemebleAttackPrefab) as GameObject;
+                _gameObject = Object.Instantiate(_disassembleAttackPrefab) as GameObject;
                 _bulletBehaviour = _gameObject.GetComponent<BulletBehaviour>();
                 _bulletBehaviour.SetLength(_attack.Cfg.AttackRange);
                 break;
@@ -95,9 +95,9 @@ public class AttackCtrl : BaseCtrl
             _digAttackPrefab = Resources.Load<Object>(ResourceName.PFB_DIGPRE);
         }
 
-        if (_disassemebleAttackPrefab == null)
+        if (_disassembleAttackPrefab == null)
         {
-            _disassemebleAttackPrefab = Resources.Load<Object>(ResourceName.PFB_DISASSEMEBLEPRE);
+            _disassembleAttackPrefab = Resources.Load<Object>(ResourceName.PFB_DISASSEMEBLEPRE);
         }
     }
 
@@ -112,8 +112,8 @@ public class AttackCtrl : BaseCtrl
         if (_attack.AttackType == GameEnum.AttackType.Removte)
         {
             _rb.velocity = _attack.Dir.normalized * _attack.Cfg._moveSpeed;
-            float sita = GameMathTool.GetAngleByXY(_attack.Dir.x, _attack.Dir.y);
-            _gameObject.transform.localRotation = Quaternion.Euler(0,0, sita * Mathf.Rad2Deg);
+            float angle = GameMathTool.GetAngleByXY(_attack.Dir.x, _attack.Dir.y);
+            _gameObject.transform.localRotation = Quaternion.Euler(0,0, angle * Mathf.Rad2Deg);
         }
     }
     /// <summary>
@@ -124,8 +124,8 @@ public class AttackCtrl : BaseCtrl
     {
         if (_attack.AttackType == GameEnum.AttackType.Stab)
         {
-            float sita = GameMathTool.GetAngleByXY(_attack.Dir.x, _attack.Dir.y);
-            _gameObject.transform.rotation = Quaternion.Euler(0, 0, sita * Mathf.Rad2Deg);
+            float angle = GameMathTool.GetAngleByXY(_attack.Dir.x, _attack.Dir.y);
+            _gameObject.transform.rotation = Quaternion.Euler(0, 0, angle * Mathf.Rad2Deg);
         }
     }
 
@@ -274,7 +274,7 @@ public class AttackCtrl : BaseCtrl
                             SingleController<MapController>.GetInstance().AddRes(newRes, tile);
                         }
                         tile.SetWall(null);
-                        EventController.TriggerEvent(EventName.RefreshWallChangeEvnet, tile);
+                        EventController.TriggerEvent(EventName.RefreshWallChangeEvent, tile);
                     }
                 }
                 else if (tile.Rock != null)
@@ -289,7 +289,7 @@ public class AttackCtrl : BaseCtrl
 
                         }
                         tile.SetRock(null);
-                        EventController.TriggerEvent(EventName.RefreshRockChangeEvnet, tile);
+                        EventController.TriggerEvent(EventName.RefreshRockChangeEvent, tile);
                     }
                 }
             }

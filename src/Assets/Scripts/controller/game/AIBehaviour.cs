@@ -54,7 +54,7 @@ public class AIBehaviour : BasePersonBehaviour
             }
             if (_aiPerson != null)
             {
-                this.CheckAtion();
+                this.CheckAction();
             }
         }
     }
@@ -136,7 +136,7 @@ public class AIBehaviour : BasePersonBehaviour
         }
     }
 
-    public void CheckAtion()
+    public void CheckAction()
     {
         if (IsNeedDead())
         {

@@ -29,7 +29,7 @@ public class PlayerBehaviour : BasePersonBehaviour
 
     private void InitInputHandler()
     {
-        EventController.RegisterEventHandler(EventName.OperatioBtnClickEvent, OnOperationBtnClick);
+        EventController.RegisterEventHandler(EventName.OperationBtnClickEvent, OnOperationBtnClick);
         EventController.RegisterEventHandler(EventName.DragMoveEvent, OnDragMove);
         EventController.RegisterEventHandler(EventName.UpMoveEvent, OnUpMove);
 
