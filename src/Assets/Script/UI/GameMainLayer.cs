@@ -194,11 +194,9 @@ public class GameMainLayer : BasePopView
 
     public void InitUpdateFrame()
     {
-        UpdateFrameEventHandler checkTopInfoHandler = new UpdateFrameEventHandler(CheckTopInfoHandler);
-        _gameUIBehaviour.AddUpdateFrameHandler("updateTop", checkTopInfoHandler);
+        _gameUIBehaviour.AddUpdateFrameHandler("updateTop", CheckTopInfoHandler);
 
-        UpdateFrameEventHandler checkVideoHandler = new UpdateFrameEventHandler(CheckVideoHandler);
-        _gameUIBehaviour.AddUpdateFrameHandler("checkVideo", checkVideoHandler);
+        _gameUIBehaviour.AddUpdateFrameHandler("checkVideo", CheckVideoHandler);
     }
 
     public void InitDebugInputLayer()

@@ -73,14 +73,13 @@ public class PanelTile {
     }
     public void CheckMonster() {
         MapTile mapTile;
-        MapTile[,] tiles = _tiles;
-        int tileWidth = tiles.GetLength(0), tileHeight = tiles.GetLength(1);
+        int tileWidth = _tiles.GetLength(0), tileHeight = _tiles.GetLength(1);
         for (int i = 0; i < tileWidth; ++i) {
             for (int j = 0; j < tileHeight; ++j) {
-                mapTile = tiles[i, j];
+                mapTile = _tiles[i, j];
                 if(mapTile != null && mapTile.CanGenMonster()) {
                     float result = Random.value;
-                    if (result < 0.01f) {
+                    if (result < ConstValue.MonsterRate) {
                         AIPerson aiPerson = SingleController<MonsterController>.GetInstance().GenNewAIPerson(mapTile);
                         SingleController<MapController>.GetInstance().AddAIPerson(aiPerson);
                     }

@@ -7,7 +7,7 @@ public class UIController
 
     private AppMainLayer _mainMenuLayer;
     private GameLoadPanel _loadPanel;
-    private GameMainLayer _gameMainlayer;
+    private GameMainLayer _gameMainLayer;
 
     public UIController()
     {
@@ -47,25 +47,25 @@ public class UIController
             _loadPanel.Close();
             _loadPanel = null;
         }
-        if (_gameMainlayer == null)
+        if (_gameMainLayer == null)
         {
-            _gameMainlayer = new GameMainLayer(null);
+            _gameMainLayer = new GameMainLayer(null);
 
-            _gameMainlayer.SetOperationClickHandler(OnOperationBtnClick);
-            _gameMainlayer.SetMoveDragHandler(OnMoveDrag);
-            _gameMainlayer.SetMoveUpHandler(OnMoveUp);
-            _gameMainlayer.SetShootDownHandler(OnShootDown);
-            _gameMainlayer.SetShootDownLeftHandler(OnShootDownLeft);
-            _gameMainlayer.SetShootDownRightHandler(OnShootDownRight);
-            _gameMainlayer.SetShootDragHandler(OnShootDrag);
-            _gameMainlayer.SetShootDragLeftHandler(OnShootDragLeft);
-            _gameMainlayer.SetShootDragRightHandler(OnShootDragRight);
-            _gameMainlayer.SetShootUpHandler(OnShootUp);
-            _gameMainlayer.SetShootUpLeftHandler(OnShootUpLeft);
-            _gameMainlayer.SetShootUpRightHandler(OnShootUpRight);
-            _gameMainlayer.SetQuickBtnHandler(OnQuickBtnClick);
-            _gameMainlayer.SetEmptyLeftBtnHandler(OnEmptyLeftBtnHand);
-            _gameMainlayer.SetEmptyRightBtnHandler(OnEmptyRightBtnHand);
+            _gameMainLayer.SetOperationClickHandler(OnOperationBtnClick);
+            _gameMainLayer.SetMoveDragHandler(OnMoveDrag);
+            _gameMainLayer.SetMoveUpHandler(OnMoveUp);
+            _gameMainLayer.SetShootDownHandler(OnShootDown);
+            _gameMainLayer.SetShootDownLeftHandler(OnShootDownLeft);
+            _gameMainLayer.SetShootDownRightHandler(OnShootDownRight);
+            _gameMainLayer.SetShootDragHandler(OnShootDrag);
+            _gameMainLayer.SetShootDragLeftHandler(OnShootDragLeft);
+            _gameMainLayer.SetShootDragRightHandler(OnShootDragRight);
+            _gameMainLayer.SetShootUpHandler(OnShootUp);
+            _gameMainLayer.SetShootUpLeftHandler(OnShootUpLeft);
+            _gameMainLayer.SetShootUpRightHandler(OnShootUpRight);
+            _gameMainLayer.SetQuickBtnHandler(OnQuickBtnClick);
+            _gameMainLayer.SetEmptyLeftBtnHandler(OnEmptyLeftBtnHand);
+            _gameMainLayer.SetEmptyRightBtnHandler(OnEmptyRightBtnHand);
         }
     }
 
@@ -168,16 +168,16 @@ public class UIController
             _loadPanel.Close();
             _loadPanel = null;
         }
-        if (_gameMainlayer != null)
+        if (_gameMainLayer != null)
         {
-            _gameMainlayer.Close();
-            _gameMainlayer = null;
+            _gameMainLayer.Close();
+            _gameMainLayer = null;
         }
     }
 
     public void RefreshShootDragType()
     {
         GameEnum.DragType dragType = PlayerController.GetInstance().Player.GenShootDragType();
-        _gameMainlayer.SetShootDragType(dragType);
+        _gameMainLayer.SetShootDragType(dragType);
     }
 }

@@ -108,7 +108,7 @@ public class AttackCtrl : BaseCtrl
     /// </summary>
     public void RefreshPosition()
     {
-        _gameObject.transform.localPosition = _attack.StartPos + _attack.Dir.normalized * 0.2f;
+        _gameObject.transform.localPosition = _attack.StartPos + _attack.Dir.normalized * GameEnum.ConstValue.WeaponAttackDisMin;
         if (_attack.AttackType == GameEnum.AttackType.Removte)
         {
             _rb.velocity = _attack.Dir.normalized * _attack.Cfg._moveSpeed;
@@ -143,7 +143,7 @@ public class AttackCtrl : BaseCtrl
         switch(_attack.AttackType)
         {
             case   GameEnum.AttackType.Removte:
-                CheckRemovteAttack(other);
+                CheckRemoteAttack(other);
               break;
             case GameEnum.AttackType.Dig:
                 CheckDigAttack(other);
@@ -163,7 +163,7 @@ public class AttackCtrl : BaseCtrl
     /// 检查远程攻击子弹脚本
     /// </summary>
     /// <param name="other"></param>
-    private void CheckRemovteAttack(Collider2D other)
+    private void CheckRemoteAttack(Collider2D other)
     {
         if (_autoDestroyCoroutine != null)
         {
